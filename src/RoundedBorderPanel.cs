@@ -187,26 +187,37 @@ namespace MSVMConfigTool
             // Base painting runs first; the gradient fill below is drawn over it.
             base.OnPaint(e);
 
-            Graphics g = e.Graphics;
+            paintRoundedBorder(this, e.Graphics, topColor, bottomColor, topLeftRound, topRightRound, bottomLeftRound, bottomRightRound,
+                topLeftCircleRadius, topRightCircleRadius, bottomLeftCircleRadius, bottomRightCircleRadius, gradientModeEnabled, gradientMode);
+        }
 
+        /// <summary>
+        /// Clips panel to the rounded outline and paints the optional gradient; shared with
+        /// RoundedBorderTableLayoutPanel.
+        /// </summary>
+        internal static void paintRoundedBorder(Control panel, Graphics g, Color topColor, Color bottomColor,
+            bool topLeftRound, bool topRightRound, bool bottomLeftRound, bool bottomRightRound,
+            short topLeftCircleRadius, short topRightCircleRadius, short bottomLeftCircleRadius, short bottomRightCircleRadius,
+            bool gradientModeEnabled, LinearGradientMode gradientMode)
+        {
             Pen pen = new Pen(Color.Black);
 
-            int initialElementHeight = this.Height;
-            int initialElementWidth = this.Width;
+            int initialElementHeight = panel.Height;
+            int initialElementWidth = panel.Width;
 
             int leftLineStartX = 0;
             int leftLineStartY = 0;
             int bottomLeftRoundRectOriginX = 0;
-            int bottomLeftRoundRectOriginY = this.Height;
+            int bottomLeftRoundRectOriginY = panel.Height;
             int bottomLineStartX = 0;
-            int bottomLineStartY = this.Height;
-            int bottomLineEndX = this.Width;
-            int bottomLineEndY = this.Height;
-            int bottomRightRoundRectOriginX = this.Width;
-            int bottomRightRoundRectOriginY = this.Height;
-            int rightLineEndX = this.Width;
+            int bottomLineStartY = panel.Height;
+            int bottomLineEndX = panel.Width;
+            int bottomLineEndY = panel.Height;
+            int bottomRightRoundRectOriginX = panel.Width;
+            int bottomRightRoundRectOriginY = panel.Height;
+            int rightLineEndX = panel.Width;
             int rightLineEndY = 0;
-            int topLineStartX = this.Width;
+            int topLineStartX = panel.Width;
             int topLineStartY = 0;
             int topLineEndX = 0;
             int topLineEndY = 0;
@@ -233,14 +244,14 @@ namespace MSVMConfigTool
 
             if (bottomRightRound == true)
             {
-                bottomLineEndX = this.Width - bottomRightCircleRadius;
-                bottomRightRoundRectOriginY = this.Height - bottomRightCircleRadius;
+                bottomLineEndX = panel.Width - bottomRightCircleRadius;
+                bottomRightRoundRectOriginY = panel.Height - bottomRightCircleRadius;
             }
 
             if (topRightRound == true)
             {
                 rightLineEndY = 0 + topRightCircleRadius;
-                topLineStartX = this.Width - topRightCircleRadius;
+                topLineStartX = panel.Width - topRightCircleRadius;
             }
 
 
@@ -255,13 +266,13 @@ namespace MSVMConfigTool
 
             if (bottomLeftRound == true)
             {
-                path.AddArc(new Rectangle(0, (this.Height) - bottomLeftCircleRadius, bottomLeftCircleRadius, bottomLeftCircleRadius), 180, -90);
+                path.AddArc(new Rectangle(0, (panel.Height) - bottomLeftCircleRadius, bottomLeftCircleRadius, bottomLeftCircleRadius), 180, -90);
             }
             path.AddLine(new Point(bottomLineStartX, bottomLineStartY), new Point(bottomLineEndX, bottomLineEndY));
 
             if (bottomRightRound == true)
             {
-                path.AddArc(new Rectangle((this.Width) - bottomRightCircleRadius, (this.Height) - bottomRightCircleRadius, bottomRightCircleRadius, bottomRightCircleRadius), -270, -90);
+                path.AddArc(new Rectangle((panel.Width) - bottomRightCircleRadius, (panel.Height) - bottomRightCircleRadius, bottomRightCircleRadius, bottomRightCircleRadius), -270, -90);
             }
             // Without a bottom-right arc this segment starts exactly at the panel's bottom-right
             // pixel (Width, Height), one pixel outside the client area.
@@ -271,7 +282,7 @@ namespace MSVMConfigTool
             {
                 // Sweeps from the right edge up to the top, so the top edge continues leftwards
                 // from the arc's end.
-                path.AddArc(new Rectangle((this.Width) - topRightCircleRadius, 0, topRightCircleRadius, topRightCircleRadius), 0, -90);
+                path.AddArc(new Rectangle((panel.Width) - topRightCircleRadius, 0, topRightCircleRadius, topRightCircleRadius), 0, -90);
             }
 
             path.AddLine(new Point(topLineStartX, topLineStartY), new Point(topLineEndX, topLineEndY));
@@ -280,16 +291,16 @@ namespace MSVMConfigTool
             path.CloseFigure();
             // Assigning Region clips both painting and mouse hits to the path. It is rebuilt on
             // every paint, so corner or size changes take effect on the next repaint.
-            this.Region = new System.Drawing.Region(path);
+            panel.Region = new System.Drawing.Region(path);
 
             if (gradientModeEnabled == true)
             {
 
-                Rectangle gradientRectangle = new Rectangle(0, 0, this.Width, this.Height);
+                Rectangle gradientRectangle = new Rectangle(0, 0, panel.Width, panel.Height);
 
                 // The brush rectangle matches the control bounds, so the gradient runs once across
                 // the whole panel whatever direction GradientMode selects.
-                LinearGradientBrush grBrush = new LinearGradientBrush(new Rectangle(0, 0, this.Width, this.Height), topColor, bottomColor, gradientMode);
+                LinearGradientBrush grBrush = new LinearGradientBrush(new Rectangle(0, 0, panel.Width, panel.Height), topColor, bottomColor, gradientMode);
 
                 g.FillRectangle(grBrush, gradientRectangle);
             }
