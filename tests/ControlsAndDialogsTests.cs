@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -82,6 +83,62 @@ namespace MSVMConfigTool.Tests
 			Assert.Equal(uiThread, shownOn);
 			Assert.True(textShown);
 			Assert.False(mw.Visible);
+		}
+
+		static List<RoundedBorderTableLayoutPanel> TablePanels(Control parent)
+		{
+			var found = new List<RoundedBorderTableLayoutPanel>();
+			foreach (Control c in parent.Controls)
+			{
+				if (c is RoundedBorderTableLayoutPanel) found.Add((RoundedBorderTableLayoutPanel)c);
+				found.AddRange(TablePanels(c));
+			}
+			return found;
+		}
+
+		[Fact]
+		public void HostScreen_PopulatedAndPainted_ClipsEveryRoundedTablePanel()
+		{
+			VMHostDetails vmhd = new VMHostDetails();
+			vmhd.OsName = "Windows Server 2008 R2 ";
+			vmhd.UpTime = new DateTime(2026, 12, 1, 8, 30, 0);
+			vmhd.HostCpu = new HostCpuData();
+			vmhd.HostCpu.CpuList.Add(new HostCPUCore());
+			vmhd.HostCpu.CpuList.Add(new HostCPUCore());
+			vmhd.HostDisk = new HostDiskData();
+			vmhd.HostMemory = new HostMemoryData();
+			vmhd.HostMemory.TotalSpace = 8UL << 30;
+			vmhd.HostMemory.FreeSpace = 2UL << 20;
+			vmhd.HostNetwork = new HostNetworkData();
+			Exception paintError = null;
+			ThreadExceptionEventHandler onError = (s, e) => paintError = e.Exception;
+			Application.ThreadException += onError;
+			try
+			{
+				using (var form = new Form { ClientSize = new Size(340, 480) })
+				{
+					// Built as MainForm builds it.
+					var host = new HostGUIComponent { BackColor = Color.FromArgb(180, 180, 180), Location = new Point(3, 1), Margin = new Padding(0), Size = new Size(329, 475) };
+					form.Controls.Add(host);
+					form.Show();
+					host.populateDataInGUI(vmhd);
+					form.Refresh();
+					Application.DoEvents();
+					Assert.Null(paintError);
+					List<RoundedBorderTableLayoutPanel> panels = TablePanels(host);
+					Assert.NotEmpty(panels);
+					foreach (RoundedBorderTableLayoutPanel panel in panels)
+					{
+						// Painting clips each panel to its outline; the designer's 1-pixel corners keep all but the corner points.
+						Assert.NotNull(panel.Region);
+						Assert.True(panel.Region.IsVisible(panel.Width / 2, panel.Height / 2), panel.Name);
+					}
+				}
+			}
+			finally
+			{
+				Application.ThreadException -= onError;
+			}
 		}
 	}
 }
