@@ -9,8 +9,8 @@ namespace MSVMConfigTool
     /// <summary>
     /// The program's single message box: a borderless modal window with a themed header, the message
     /// and one OK button. ShowMessage may be called from any thread; the box always opens on the
-    /// thread that created the instance (the UI thread: MainForm's constructor calls getInstance
-    /// through ChangeTheme before any message is shown).
+    /// thread that created the instance, which must be the UI thread (MainForm's constructor calls
+    /// getInstance through ChangeTheme, right after connectToDevice starts the worker threads).
     /// </summary>
     class MessageWindow : Form
     {
