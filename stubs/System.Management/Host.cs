@@ -71,7 +71,8 @@ namespace System.Management
                 lock (Sync)
                 {
                     if (instance == null)
-                        instance = new Host(Path.Combine(Path.GetDirectoryName(typeof(Host).Assembly.Location), "hyperv-host.txt"));
+                        // CodeBase rather than Location: a test runner may run a shadow copy of this assembly.
+                        instance = new Host(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Host).Assembly.CodeBase).LocalPath), "hyperv-host.txt"));
                     return instance;
                 }
             }
@@ -131,7 +132,7 @@ namespace System.Management
                 vm.Vssd = new Row("Msvm_VirtualSystemSettingData", "InstanceID");
                 vm.Vssd["InstanceID"] = "Microsoft:" + g;
                 vm.Vssd["ElementName"] = s["elementname"];
-                vm.Vssd["BootOrder"] = s["bootorder"].Split(',').Select(ushort.Parse).ToArray();
+                vm.Vssd["BootOrder"] = s["bootorder"].Split(',').Select(short.Parse).ToArray();
                 vm.Vssd["Parent"] = null;
 
                 vm.Proc = new Row("Msvm_ProcessorSettingData", "InstanceID");
