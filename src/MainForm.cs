@@ -1066,6 +1066,8 @@ namespace MSVMConfigTool
             this.MaximizeBox = false;
             this.DoubleBuffered = true;
           
+            // The message box belongs to the thread that first asks for it: this one, before any worker starts.
+            MessageWindow.getInstance();
             connectToDevice();
             pic_refresh.Enabled = false;
            // The right pane holds serverSettingsPanel, configPanel and hostGUIComponent1 at the

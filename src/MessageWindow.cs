@@ -10,7 +10,7 @@ namespace MSVMConfigTool
     /// The program's single message box: a borderless modal window with a themed header, the message
     /// and one OK button. ShowMessage may be called from any thread; the box always opens on the
     /// thread that created the instance, which must be the UI thread (MainForm's constructor calls
-    /// getInstance through ChangeTheme, right after connectToDevice starts the worker threads).
+    /// getInstance before connectToDevice starts the worker threads).
     /// </summary>
     class MessageWindow : Form
     {

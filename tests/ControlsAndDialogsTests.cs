@@ -57,7 +57,7 @@ namespace MSVMConfigTool.Tests
 		[Fact]
 		public void MessageWindow_ShowMessageFromWorker_ShowsOnUiThread()
 		{
-			MessageWindow mw = MessageWindow.getInstance();
+			MessageWindow mw = new MessageWindow();
 			int uiThread = Thread.CurrentThread.ManagedThreadId;
 			int shownOn = -1;
 			bool textShown = false;
