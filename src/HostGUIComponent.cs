@@ -81,8 +81,8 @@ namespace MSVMConfigTool
             {
                 freeDiskSize = freeDiskSize + ldisk.FreeSpace;
                 totalDiskSize = totalDiskSize + ldisk.Size;
-                bytesReadPerSecond = bytesReadPerSecond + getRateForPerformanceCounter(ldisk.DiskReadBytes, ldisk.timestamp_PerfTime2, ldisk.timestamp_PerfTime1, 1000);
-                bytesWritePerSecond = bytesWritePerSecond + getRateForPerformanceCounter(ldisk.DiskWriteBytes, ldisk.timestamp_PerfTime2, ldisk.timestamp_PerfTime1, 1000);
+                bytesReadPerSecond = bytesReadPerSecond + getRateForPerformanceCounter(ldisk.DiskReadBytes, ldisk.timestamp_PerfTime2, ldisk.timestamp_PerfTime1, 10000000);
+                bytesWritePerSecond = bytesWritePerSecond + getRateForPerformanceCounter(ldisk.DiskWriteBytes, ldisk.timestamp_PerfTime2, ldisk.timestamp_PerfTime1, 10000000);
 
             }
 
@@ -124,8 +124,8 @@ namespace MSVMConfigTool
             foreach (NetworkInterface x in hNetwork.NetworkInterfaceList)
             {
                 Debug.WriteLine("Host Network :: " + x.Name + " :: "  + x.BytesSent + " :: " + x.BytesReceived);
-                bytesReceivedPerSecond = bytesReceivedPerSecond + getRateForPerformanceCounter(x.BytesReceived, x.timestamp_PerfTime2, x.timestamp_PerfTime1, 1000);
-                bytesSentPerSecond = bytesSentPerSecond + getRateForPerformanceCounter(x.BytesSent, x.timestamp_PerfTime2, x.timestamp_PerfTime1, 1000);
+                bytesReceivedPerSecond = bytesReceivedPerSecond + getRateForPerformanceCounter(x.BytesReceived, x.timestamp_PerfTime2, x.timestamp_PerfTime1, 10000000);
+                bytesSentPerSecond = bytesSentPerSecond + getRateForPerformanceCounter(x.BytesSent, x.timestamp_PerfTime2, x.timestamp_PerfTime1, 10000000);
 
             }
 

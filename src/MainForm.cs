@@ -3571,7 +3571,7 @@ namespace MSVMConfigTool
                     if (Utility.JobCompleted(outParams, scope))
                     {
                         Console.WriteLine("{0} was converted successfully.", inParams["SourcePath"]);
-                        updateStatusText("{0} was converted successfully." + inParams["SourcePath"]);
+                        updateStatusText(inParams["SourcePath"] + " was converted successfully.");
                     }
                     else
                     {
@@ -3581,7 +3581,7 @@ namespace MSVMConfigTool
                 }
                 else
                 {
-                    updateStatusText("Unable to convert {0}." + errorCode);                    
+                    updateStatusText("Unable to convert " + inParams["SourcePath"] + ". " + errorCode);                    
                 }
                 outParams.Dispose();
             }

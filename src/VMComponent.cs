@@ -120,8 +120,8 @@ namespace MSVMConfigTool {
                 VMDisk disk = (VMDisk)diskList[key];
                 // Each disk uses the same per-second conversion, and the rates are summed across
                 // disks.
-                totalRead += getRateForPerformanceCounter(disk.ReadBytes, disk.timestamp_PerfTime2, disk.timestamp_PerfTime1, 1000);
-                totalWrite += getRateForPerformanceCounter(disk.WriteBytes, disk.timestamp_PerfTime2, disk.timestamp_PerfTime1, 1000);
+                totalRead += getRateForPerformanceCounter(disk.ReadBytes, disk.timestamp_PerfTime2, disk.timestamp_PerfTime1, 10000000);
+                totalWrite += getRateForPerformanceCounter(disk.WriteBytes, disk.timestamp_PerfTime2, disk.timestamp_PerfTime1, 10000000);
             }
             freeStorage.Text = getDiskCounterForUnit(totalRead, getDiskUnit(totalRead)) + getDiskUnitByRate(totalRead, "B/s");
             totalStorage.Text = getDiskCounterForUnit(totalWrite, getDiskUnit(totalWrite)) + getDiskUnitByRate(totalWrite, "B/s");
@@ -151,9 +151,9 @@ namespace MSVMConfigTool {
              */
             VMNetworkData nwData = vd.NetworkData;
             ulong totalRate = nwData.NetworkRx + nwData.NetworkTx;
-            ulong RxValue = getRateForPerformanceCounter(nwData.NetworkRx, nwData.timestamp_PerfTime2, nwData.timestamp_PerfTime1, 1000);
-            ulong TxValue = getRateForPerformanceCounter(nwData.NetworkTx, nwData.timestamp_PerfTime2, nwData.timestamp_PerfTime1, 1000);
-            ulong totalValue = getRateForPerformanceCounter(totalRate, nwData.timestamp_PerfTime2, nwData.timestamp_PerfTime1, 1000);
+            ulong RxValue = getRateForPerformanceCounter(nwData.NetworkRx, nwData.timestamp_PerfTime2, nwData.timestamp_PerfTime1, 10000000);
+            ulong TxValue = getRateForPerformanceCounter(nwData.NetworkTx, nwData.timestamp_PerfTime2, nwData.timestamp_PerfTime1, 10000000);
+            ulong totalValue = getRateForPerformanceCounter(totalRate, nwData.timestamp_PerfTime2, nwData.timestamp_PerfTime1, 10000000);
             // The byte rates are multiplied by 8 so the labels can show them in bits per second.
             RxValue *= (ulong)8;
             TxValue *= (ulong)8;
