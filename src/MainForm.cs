@@ -1066,6 +1066,8 @@ namespace MSVMConfigTool
             this.MaximizeBox = false;
             this.DoubleBuffered = true;
           
+            // The message box belongs to the thread that first asks for it: this one, before any worker starts.
+            MessageWindow.getInstance();
             connectToDevice();
             pic_refresh.Enabled = false;
            // The right pane holds serverSettingsPanel, configPanel and hostGUIComponent1 at the
@@ -3569,7 +3571,7 @@ namespace MSVMConfigTool
                     if (Utility.JobCompleted(outParams, scope))
                     {
                         Console.WriteLine("{0} was converted successfully.", inParams["SourcePath"]);
-                        updateStatusText("{0} was converted successfully." + inParams["SourcePath"]);
+                        updateStatusText(inParams["SourcePath"] + " was converted successfully.");
                     }
                     else
                     {
@@ -3579,7 +3581,7 @@ namespace MSVMConfigTool
                 }
                 else
                 {
-                    updateStatusText("Unable to convert {0}." + errorCode);                    
+                    updateStatusText("Unable to convert " + inParams["SourcePath"] + ". " + errorCode);                    
                 }
                 outParams.Dispose();
             }

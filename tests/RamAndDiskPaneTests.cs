@@ -50,8 +50,13 @@ namespace MSVMConfigTool.Tests
 				Action<Form> before = (Action<Form>)steps[next + 2];
 				string button = (string)steps[next + 1];
 				next += 3;
-				if (before != null) before(dialog);
-				((Button)Find(dialog, button)).PerformClick();
+				// Pressed from the message loop rather than from Tick: a dialog the press opens
+				// would otherwise wait, as the timer does not tick again inside its own handler.
+				dialog.BeginInvoke((MethodInvoker)delegate
+				{
+					if (before != null) before(dialog);
+					((Button)Find(dialog, button)).PerformClick();
+				});
 			};
 			timer.Start();
 			return timer;
