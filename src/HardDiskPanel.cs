@@ -366,7 +366,7 @@ namespace MSVMConfigTool
             this.InfoLabel.ForeColor = Color.FromArgb(70, 70, 70);
             this.InfoLabel.Location = new Point(0, 0x1b);
             this.InfoLabel.Name = "InfoLabel";
-            this.InfoLabel.Size = new Size(0x13b, 30);
+            this.InfoLabel.Size = new Size(0x104, 30);
             this.InfoLabel.TabIndex = 0x15;
             this.InfoLabel.Text = "Click Edit, choose Expand with a larger size or Back up with a new file name and Click Apply.";
             this.lbl_HardDisk.BackColor = Color.FromArgb(250, 250, 250);
@@ -414,7 +414,7 @@ namespace MSVMConfigTool
             this.lbl_LocationValue.ForeColor = Color.FromArgb(70, 70, 70);
             this.lbl_LocationValue.Location = new Point(90, 8);
             this.lbl_LocationValue.Name = "lbl_LocationValue";
-            this.lbl_LocationValue.Size = new Size(230, 30);
+            this.lbl_LocationValue.Size = new Size(185, 30);
             this.lbl_LocationValue.TabIndex = 1;
             this.lbl_Size.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lbl_Size.ForeColor = Color.FromArgb(40, 40, 40);
@@ -427,7 +427,7 @@ namespace MSVMConfigTool
             this.lbl_SizeValue.ForeColor = Color.FromArgb(70, 70, 70);
             this.lbl_SizeValue.Location = new Point(90, 40);
             this.lbl_SizeValue.Name = "lbl_SizeValue";
-            this.lbl_SizeValue.Size = new Size(230, 16);
+            this.lbl_SizeValue.Size = new Size(185, 16);
             this.lbl_SizeValue.TabIndex = 3;
             this.lbl_FileSize.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lbl_FileSize.ForeColor = Color.FromArgb(40, 40, 40);
@@ -440,7 +440,7 @@ namespace MSVMConfigTool
             this.lbl_FileSizeValue.ForeColor = Color.FromArgb(70, 70, 70);
             this.lbl_FileSizeValue.Location = new Point(90, 58);
             this.lbl_FileSizeValue.Name = "lbl_FileSizeValue";
-            this.lbl_FileSizeValue.Size = new Size(230, 16);
+            this.lbl_FileSizeValue.Size = new Size(185, 16);
             this.lbl_FileSizeValue.TabIndex = 5;
             this.lbl_Type.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lbl_Type.ForeColor = Color.FromArgb(40, 40, 40);
@@ -453,7 +453,7 @@ namespace MSVMConfigTool
             this.lbl_TypeValue.ForeColor = Color.FromArgb(70, 70, 70);
             this.lbl_TypeValue.Location = new Point(90, 76);
             this.lbl_TypeValue.Name = "lbl_TypeValue";
-            this.lbl_TypeValue.Size = new Size(230, 16);
+            this.lbl_TypeValue.Size = new Size(185, 16);
             this.lbl_TypeValue.TabIndex = 7;
             this.lbl_Format.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lbl_Format.ForeColor = Color.FromArgb(40, 40, 40);
@@ -466,7 +466,7 @@ namespace MSVMConfigTool
             this.lbl_FormatValue.ForeColor = Color.FromArgb(70, 70, 70);
             this.lbl_FormatValue.Location = new Point(90, 94);
             this.lbl_FormatValue.Name = "lbl_FormatValue";
-            this.lbl_FormatValue.Size = new Size(230, 16);
+            this.lbl_FormatValue.Size = new Size(185, 16);
             this.lbl_FormatValue.TabIndex = 9;
             this.rdo_Expand.Checked = true;
             this.rdo_Expand.Enabled = false;
@@ -483,7 +483,7 @@ namespace MSVMConfigTool
             this.txt_NewSize.ForeColor = Color.FromArgb(40, 40, 40);
             this.txt_NewSize.Location = new Point(150, 124);
             this.txt_NewSize.Name = "txt_NewSize";
-            this.txt_NewSize.Size = new Size(170, 20);
+            this.txt_NewSize.Size = new Size(120, 20);
             this.txt_NewSize.TabIndex = 11;
             this.rdo_BackUp.Enabled = false;
             this.rdo_BackUp.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -504,7 +504,7 @@ namespace MSVMConfigTool
             this.txt_BackUpName.Margin = new Padding(0);
             this.txt_BackUpName.Name = "txt_BackUpName";
             this.txt_BackUpName.PasswordChar = '\0';
-            this.txt_BackUpName.Size = new Size(170, 18);
+            this.txt_BackUpName.Size = new Size(120, 18);
             this.txt_BackUpName.TabIndex = 13;
             this.txt_BackUpName.TextBoxText = "";
             this.txt_BackUpName.TextType = "Normal";

@@ -322,7 +322,7 @@ namespace MSVMConfigTool
             this.InfoLabel.ForeColor = Color.FromArgb(70, 70, 70);
             this.InfoLabel.Location = new Point(0, 0x1b);
             this.InfoLabel.Name = "InfoLabel";
-            this.InfoLabel.Size = new Size(0x13b, 30);
+            this.InfoLabel.Size = new Size(0x104, 30);
             this.InfoLabel.TabIndex = 0x15;
             this.InfoLabel.Text = "Click Edit, change the memory values and Click Apply. This will change the memory of this Virtual Machine.";
             this.lbl_Memory.BackColor = Color.FromArgb(250, 250, 250);
@@ -360,10 +360,10 @@ namespace MSVMConfigTool
             this.lbl_StartupMemory.Text = "Startup Memory (MB)";
             this.nud_StartupMemory.Enabled = false;
             this.nud_StartupMemory.ForeColor = Color.FromArgb(40, 40, 40);
-            this.nud_StartupMemory.Location = new Point(180, 12);
+            this.nud_StartupMemory.Location = new Point(170, 12);
             this.nud_StartupMemory.Maximum = new decimal(0x1000000);
             this.nud_StartupMemory.Name = "nud_StartupMemory";
-            this.nud_StartupMemory.Size = new Size(110, 20);
+            this.nud_StartupMemory.Size = new Size(100, 20);
             this.nud_StartupMemory.TabIndex = 1;
             this.chk_DynamicMemory.Enabled = false;
             this.chk_DynamicMemory.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -383,10 +383,10 @@ namespace MSVMConfigTool
             this.lbl_Limit.Text = "Maximum Memory (MB)";
             this.nud_Limit.Enabled = false;
             this.nud_Limit.ForeColor = Color.FromArgb(40, 40, 40);
-            this.nud_Limit.Location = new Point(180, 88);
+            this.nud_Limit.Location = new Point(170, 88);
             this.nud_Limit.Maximum = new decimal(0x1000000);
             this.nud_Limit.Name = "nud_Limit";
-            this.nud_Limit.Size = new Size(110, 20);
+            this.nud_Limit.Size = new Size(100, 20);
             this.nud_Limit.TabIndex = 4;
             this.lbl_Buffer.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lbl_Buffer.ForeColor = Color.FromArgb(40, 40, 40);
@@ -397,9 +397,9 @@ namespace MSVMConfigTool
             this.lbl_Buffer.Text = "Memory Buffer (%)";
             this.txt_Buffer.Enabled = false;
             this.txt_Buffer.ForeColor = Color.FromArgb(40, 40, 40);
-            this.txt_Buffer.Location = new Point(180, 124);
+            this.txt_Buffer.Location = new Point(170, 124);
             this.txt_Buffer.Name = "txt_Buffer";
-            this.txt_Buffer.Size = new Size(110, 20);
+            this.txt_Buffer.Size = new Size(100, 20);
             this.txt_Buffer.TabIndex = 6;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
