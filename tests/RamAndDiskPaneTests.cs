@@ -56,6 +56,9 @@ namespace MSVMConfigTool.Tests
 				{
 					if (before != null) before(dialog);
 					((Button)Find(dialog, button)).PerformClick();
+					// A dialog the press should have closed is closed anyway, so a broken pane
+					// fails its asserts instead of waiting.
+					if (dialog.Visible) dialog.Close();
 				});
 			};
 			timer.Start();
@@ -222,12 +225,14 @@ namespace MSVMConfigTool.Tests
 				Click(pane, "EditButton");
 				Field<TextBox>(pane, "txt_NewSize").Text = "40";
 				bool told = false;
+				// Yes is never asked; No only keeps a broken pane from leaving the question open.
 				using (PressInTurn(mw, "OK", (Action<Form>)(d => told = Find(d, "Please enter a size larger than 40 GB.") != null)))
+				using (PressInTurn(wd, "No", null))
 				{
 					Click(pane, "applyButton");
 				}
 				Assert.True(told);
-				Assert.False(wd.Visible);
+				Assert.NotEqual(DialogResult.No, wd.DialogResult);
 				Assert.Equal(0UL, vd.HardDiskData.VmExpandableSize);
 				// Still in edit mode, so a larger size can be entered.
 				Assert.True(Field<Button>(pane, "applyButton").Enabled);
