@@ -85,9 +85,7 @@ namespace MSVMConfigTool
         }
 
         /// <summary>
-        /// On Yes the choice goes into vd.HardDiskData. A host connected without a user name runs
-        /// as the current user, whose scope takes no credentials, so the change is applied at once;
-        /// otherwise cUs asks for them.
+        /// On Yes the choice goes into vd.HardDiskData and cUs asks for the host's credentials.
         /// </summary>
         public void AcceptedWarning(int i)
         {
@@ -104,15 +102,8 @@ namespace MSVMConfigTool
                     this.vd.HardDiskData.ForExtend = false;
                     this.vd.HardDiskData.NewBackUpName = this.txt_BackUpName.TextBoxText.Trim();
                 }
-                if (this.vmhd.UserName.Length == 0)
-                {
-                    this.applyConfigurationHandler(this.vmhd, this.vd, 4);
-                }
-                else
-                {
-                    this.cUs.setUserName(this.vmhd.UserName);
-                    this.cUs.ShowDialog();
-                }
+                this.cUs.setUserName(this.vmhd.UserName);
+                this.cUs.ShowDialog();
             }
         }
 

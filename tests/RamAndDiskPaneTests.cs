@@ -240,10 +240,10 @@ namespace MSVMConfigTool.Tests
 		}
 
 		[Fact]
-		public void HardDiskPane_BackUpOnAHostConnectedWithoutUserName_AppliesTag4WithoutAskingCredentials()
+		public void HardDiskPane_BackUpAfterEditAndYes_WritesTheNewNameBeforeAskingCredentials()
 		{
 			VMHostDetails vmhd = new VMHostDetails();
-			vmhd.UserName = "";
+			vmhd.UserName = "admin";
 			VMData vd = OffVm();
 			HardDiskPanel pane = new HardDiskPanel();
 			using (Form f = Host(pane))
@@ -254,18 +254,15 @@ namespace MSVMConfigTool.Tests
 				Click(pane, "EditButton");
 				Field<RadioButton>(pane, "rdo_BackUp").Checked = true;
 				Field<TextBoxUserControl>(pane, "txt_BackUpName").TextBoxText = "web01-copy.vhdx";
-				int tag = 0;
-				bool askedCredentials = false;
-				pane.applyConfiguration += (h, v, t) => tag = t;
-				pane.cUs.VisibleChanged += (s, e) => askedCredentials = true;
-				using (PressInTurn(wd, "Yes", null))
+				bool raised = false;
+				pane.validateScope += (h, v, u, p) => { raised = true; pane.cUs.Close(); };
+				using (PressInTurn(wd, "Yes", null, pane.cUs, "OK", null))
 				{
 					Click(pane, "applyButton");
 				}
-				Assert.Equal(4, tag);
+				Assert.True(raised);
 				Assert.False(vd.HardDiskData.ForExtend);
 				Assert.Equal("web01-copy.vhdx", vd.HardDiskData.NewBackUpName);
-				Assert.False(askedCredentials);
 			}
 		}
 	}
