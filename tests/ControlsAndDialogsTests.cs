@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MSVMConfigTool.Tests
+{
+	public class ControlsAndDialogsTests
+	{
+		static Control Find(Control parent, string text)
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (c.Text == text) return c;
+				Control inner = Find(c, text);
+				if (inner != null) return inner;
+			}
+			return null;
+		}
+
+		// Shows the dialog modally and presses the button with the given text from a timer.
+		static void ShowAndPress(Form dialog, string buttonText)
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				timer.Stop();
+				((Button)Find(dialog, buttonText)).PerformClick();
+				if (dialog.Visible) dialog.Close();
+			};
+			timer.Start();
+			dialog.ShowDialog();
+			timer.Dispose();
+		}
+
+		[Fact]
+		public void WarningDialog_YesRaisesOneAfterHiding_NoRaisesZero()
+		{
+			using (var wd = new WarningMessageDialogBox())
+			{
+				var raised = new List<int>();
+				bool visibleWhenRaised = true;
+				wd.applyConfig += new WarningMessageDialogBox.yesButtonClicked(i => { raised.Add(i); visibleWhenRaised = wd.Visible; });
+				wd.setWarningText("Delete Host", "Do you want to delete this host ? ");
+				wd.secondShow = true;
+				ShowAndPress(wd, "Yes");
+				Assert.Equal(new[] { 1 }, raised.ToArray());
+				Assert.False(visibleWhenRaised);
+				ShowAndPress(wd, "No");
+				Assert.Equal(new[] { 1, 0 }, raised.ToArray());
+			}
+		}
+
+		[Fact]
+		public void MessageWindow_ShowMessageFromWorker_ShowsOnUiThread()
+		{
+			MessageWindow mw = MessageWindow.getInstance();
+			int uiThread = Thread.CurrentThread.ManagedThreadId;
+			int shownOn = -1;
+			bool textShown = false;
+			var timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				if (!mw.Visible) return;
+				timer.Stop();
+				shownOn = Thread.CurrentThread.ManagedThreadId;
+				textShown = Find(mw, "Could not connect to host :: h1") != null;
+				((Button)Find(mw, "OK")).PerformClick();
+			};
+			timer.Start();
+			var worker = new Thread(() => mw.ShowMessage("Could not connect to host :: h1")) { IsBackground = true };
+			worker.Start();
+			var sw = Stopwatch.StartNew();
+			while (shownOn == -1 && sw.ElapsedMilliseconds < 10000)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+			timer.Dispose();
+			Assert.Equal(uiThread, shownOn);
+			Assert.True(textShown);
+			Assert.False(mw.Visible);
+		}
+
+		static List<RoundedBorderTableLayoutPanel> TablePanels(Control parent)
+		{
+			var found = new List<RoundedBorderTableLayoutPanel>();
+			foreach (Control c in parent.Controls)
+			{
+				if (c is RoundedBorderTableLayoutPanel) found.Add((RoundedBorderTableLayoutPanel)c);
+				found.AddRange(TablePanels(c));
+			}
+			return found;
+		}
+
+		[Fact]
+		public void HostScreen_PopulatedAndPainted_ClipsEveryRoundedTablePanel()
+		{
+			VMHostDetails vmhd = new VMHostDetails();
+			vmhd.OsName = "Windows Server 2008 R2 ";
+			vmhd.UpTime = new DateTime(2026, 12, 1, 8, 30, 0);
+			vmhd.HostCpu = new HostCpuData();
+			vmhd.HostCpu.CpuList.Add(new HostCPUCore());
+			vmhd.HostCpu.CpuList.Add(new HostCPUCore());
+			vmhd.HostDisk = new HostDiskData();
+			vmhd.HostMemory = new HostMemoryData();
+			vmhd.HostMemory.TotalSpace = 8UL << 30;
+			vmhd.HostMemory.FreeSpace = 2UL << 20;
+			vmhd.HostNetwork = new HostNetworkData();
+			Exception paintError = null;
+			ThreadExceptionEventHandler onError = (s, e) => paintError = e.Exception;
+			Application.ThreadException += onError;
+			try
+			{
+				using (var form = new Form { ClientSize = new Size(340, 480) })
+				{
+					// Built as MainForm builds it.
+					var host = new HostGUIComponent { BackColor = Color.FromArgb(180, 180, 180), Location = new Point(3, 1), Margin = new Padding(0), Size = new Size(329, 475) };
+					form.Controls.Add(host);
+					form.Show();
+					host.populateDataInGUI(vmhd);
+					form.Refresh();
+					Application.DoEvents();
+					Assert.Null(paintError);
+					List<RoundedBorderTableLayoutPanel> panels = TablePanels(host);
+					Assert.NotEmpty(panels);
+					foreach (RoundedBorderTableLayoutPanel panel in panels)
+					{
+						// Painting clips each panel to its outline; the designer's 1-pixel corners keep all but the corner points.
+						Assert.NotNull(panel.Region);
+						Assert.True(panel.Region.IsVisible(panel.Width / 2, panel.Height / 2), panel.Name);
+					}
+				}
+			}
+			finally
+			{
+				Application.ThreadException -= onError;
+			}
+		}
+	}
+}
