@@ -2690,7 +2690,8 @@ namespace MSVMConfigTool
                 }
                 return;
             }
-
+            if (e.Button == MouseButtons.Right)
+                handleRightClickedEvent(sender, e);
 
 
         }
