@@ -314,9 +314,9 @@ namespace MSVMConfigTool
             this.InfoLabel.ForeColor = Color.FromArgb(70, 70, 70);
             this.InfoLabel.Location = new Point(0, 0x1b);
             this.InfoLabel.Name = "InfoLabel";
-            this.InfoLabel.Size = new Size(300, 40);
+            this.InfoLabel.Size = new Size(0x104, 40);
             this.InfoLabel.TabIndex = 0x15;
-            this.InfoLabel.Text = "Click Edit, choose the number of virtual processors and Click Apply. This will change the processor count of this Virtual Machine.";
+            this.InfoLabel.Text = "Click Edit, choose the number of virtual processors and Click Apply.";
             this.lbl_CPU.BackColor = Color.FromArgb(250, 250, 250);
             this.lbl_CPU.BottomColor = Color.FromArgb(15, 60, 0x70, 0xac);
             this.lbl_CPU.Font = new Font("Verdana", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);

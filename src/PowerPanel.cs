@@ -351,7 +351,7 @@ namespace MSVMConfigTool
             this.InfoLabel.ForeColor = Color.FromArgb(70, 70, 70);
             this.InfoLabel.Location = new Point(0, 0x1b);
             this.InfoLabel.Name = "InfoLabel";
-            this.InfoLabel.Size = new Size(300, 40);
+            this.InfoLabel.Size = new Size(0x104, 40);
             this.InfoLabel.TabIndex = 0x15;
             this.InfoLabel.Text = "Click Edit, choose the new state and Click Apply. This will change the power state of this Virtual Machine.";
             this.lbl_PowerOptions.BackColor = Color.FromArgb(250, 250, 250);
