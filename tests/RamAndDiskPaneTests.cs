@@ -56,6 +56,9 @@ namespace MSVMConfigTool.Tests
 				{
 					if (before != null) before(dialog);
 					((Button)Find(dialog, button)).PerformClick();
+					// A dialog the press should have closed is closed anyway, so a broken pane
+					// fails its asserts instead of waiting.
+					if (dialog.Visible) dialog.Close();
 				});
 			};
 			timer.Start();
@@ -222,12 +225,14 @@ namespace MSVMConfigTool.Tests
 				Click(pane, "EditButton");
 				Field<TextBox>(pane, "txt_NewSize").Text = "40";
 				bool told = false;
+				// Yes is never asked; No only keeps a broken pane from leaving the question open.
 				using (PressInTurn(mw, "OK", (Action<Form>)(d => told = Find(d, "Please enter a size larger than 40 GB.") != null)))
+				using (PressInTurn(wd, "No", null))
 				{
 					Click(pane, "applyButton");
 				}
 				Assert.True(told);
-				Assert.False(wd.Visible);
+				Assert.NotEqual(DialogResult.No, wd.DialogResult);
 				Assert.Equal(0UL, vd.HardDiskData.VmExpandableSize);
 				// Still in edit mode, so a larger size can be entered.
 				Assert.True(Field<Button>(pane, "applyButton").Enabled);
@@ -235,10 +240,10 @@ namespace MSVMConfigTool.Tests
 		}
 
 		[Fact]
-		public void HardDiskPane_BackUpOnAHostConnectedWithoutUserName_AppliesTag4WithoutAskingCredentials()
+		public void HardDiskPane_BackUpAfterEditAndYes_WritesTheNewNameBeforeAskingCredentials()
 		{
 			VMHostDetails vmhd = new VMHostDetails();
-			vmhd.UserName = "";
+			vmhd.UserName = "admin";
 			VMData vd = OffVm();
 			HardDiskPanel pane = new HardDiskPanel();
 			using (Form f = Host(pane))
@@ -249,18 +254,15 @@ namespace MSVMConfigTool.Tests
 				Click(pane, "EditButton");
 				Field<RadioButton>(pane, "rdo_BackUp").Checked = true;
 				Field<TextBoxUserControl>(pane, "txt_BackUpName").TextBoxText = "web01-copy.vhdx";
-				int tag = 0;
-				bool askedCredentials = false;
-				pane.applyConfiguration += (h, v, t) => tag = t;
-				pane.cUs.VisibleChanged += (s, e) => askedCredentials = true;
-				using (PressInTurn(wd, "Yes", null))
+				bool raised = false;
+				pane.validateScope += (h, v, u, p) => { raised = true; pane.cUs.Close(); };
+				using (PressInTurn(wd, "Yes", null, pane.cUs, "OK", null))
 				{
 					Click(pane, "applyButton");
 				}
-				Assert.Equal(4, tag);
+				Assert.True(raised);
 				Assert.False(vd.HardDiskData.ForExtend);
 				Assert.Equal("web01-copy.vhdx", vd.HardDiskData.NewBackUpName);
-				Assert.False(askedCredentials);
 			}
 		}
 	}
