@@ -13,13 +13,15 @@ namespace MSVMConfigTool.Tests
 			return (T)parent.Controls.Find(name, true)[0];
 		}
 
-		// Clicks the pane's Apply; a timer presses Yes on the pane's WarningMessageDialogBox if it opens.
+		// Clicks the pane's Apply; a timer presses Yes on the pane's WarningMessageDialogBox if it opens,
+		// and closes any other modal form after 5 s so a broken pane fails the test instead of hanging.
 		static void ApplyAndAnswerYes(Control pane)
 		{
 			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			int ticks = 0;
 			timer.Tick += (s, e) =>
 			{
-				foreach (Form f in Application.OpenForms)
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
 				{
 					if (f is WarningMessageDialogBox && f.Visible)
 					{
@@ -27,6 +29,7 @@ namespace MSVMConfigTool.Tests
 						Named<Button>(f, "yesButton").PerformClick();
 						return;
 					}
+					if (++ticks > 50 && f.Modal) f.Close();
 				}
 			};
 			timer.Start();
