@@ -1,18 +1,25 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace MSVMConfigTool.Tests
 {
 	/// <summary>
 	/// The program's jobs against the stand-in Hyper-V host (stubs/hyperv-host.txt): WebServer and
-	/// SqlServer run, BuildAgent is off, TestClient is saved. State lives for the test process.
+	/// SqlServer run, BuildAgent is off, TestClient is saved. Host state lives for the test process,
+	/// so each job uses its own VM: power on TestClient, configuration on BuildAgent, snapshots on
+	/// WebServer.
 	/// </summary>
 	public class HyperVStandInTests
 	{
 		/// <summary>Runs one worker round for host; returns the filled host, or null with the connFail text.</summary>
-		internal static VMHostDetails Round(string host, out WorkerThread worker, out string failure)
+		static VMHostDetails Round(string host, out string failure)
 		{
 			WorkerThread w = new WorkerThread();
 			w.setHostName(host);
@@ -32,22 +39,97 @@ namespace MSVMConfigTool.Tests
 			t.Start();
 			Assert.True(done.WaitOne(30000), "no round within 30 s");
 			t.Abort();
-			worker = w;
 			failure = failed;
 			return filled;
 		}
 
-		internal static VMData Vm(VMHostDetails vmhd, string name)
+		static VMData Vm(VMHostDetails vmhd, string name)
 		{
 			return vmhd.VmList.Cast<VMData>().Single(v => v.GuestOSName == name);
+		}
+
+		/// <summary>
+		/// MainForm connected to localhost as a saved host, shown until its worker filled the tree.
+		/// A timer notes and closes every message box, so no test waits on a modal window.
+		/// </summary>
+		sealed class Session : IDisposable
+		{
+			internal MainForm Form;
+			internal VMHostDetails Host;
+			internal List<string> Messages = new List<string>();
+			Hashtable savedHosts = GeneralUtil.vmHostList;
+			System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
+
+			internal Session()
+			{
+				VMHostDetails localhost = new VMHostDetails();
+				localhost.HostName = "localhost";
+				localhost.UserName = "";
+				localhost.Password = "";
+				GeneralUtil.vmHostList = new Hashtable();
+				Form = new MainForm();
+				Form.Show();
+				// Started once the window exists: a worker started by the constructor (a saved host)
+				// sets the status text from its own thread while Show creates the window, which
+				// crashes Mono.
+				GeneralUtil.vmHostList.Add("localhost", localhost);
+				Form.connectToDevice();
+				closer.Interval = 50;
+				closer.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+					{
+						Messages.Add(string.Join(" ", f.Controls.Find("messageTextBox", true).Select(c => c.Text)));
+						f.Close();
+					}
+				};
+				closer.Start();
+				Until(() => Tree.Nodes.Count > 0 && Tree.Nodes[0].Tag is VMHostDetails);
+				Host = (VMHostDetails)Tree.Nodes[0].Tag;
+			}
+
+			internal T Field<T>(string name)
+			{
+				return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+			}
+
+			internal TreeView Tree { get { return Field<TreeView>("hostVMTree"); } }
+
+			internal void Until(Func<bool> condition)
+			{
+				DateTime end = DateTime.Now.AddSeconds(30);
+				while (!condition())
+				{
+					Assert.True(DateTime.Now < end, "timed out");
+					Application.DoEvents();
+					Thread.Sleep(20);
+				}
+			}
+
+			/// <summary>Selects the VM's tree node, which fills the configuration panes.</summary>
+			internal VMData Select(string name)
+			{
+				VMData vd = Vm(Host, name);
+				Tree.SelectedNode = Tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Tag == vd);
+				Application.DoEvents();
+				return vd;
+			}
+
+			public void Dispose()
+			{
+				closer.Dispose();
+				foreach (Thread t in Form.threadHash.Values)
+					t.Abort();
+				Form.Dispose();
+				GeneralUtil.vmHostList = savedHosts;
+			}
 		}
 
 		[Fact]
 		public void LocalhostRoundFillsHostFiguresAndVmList()
 		{
-			WorkerThread worker;
 			string failure;
-			VMHostDetails vmhd = Round("localhost", out worker, out failure);
+			VMHostDetails vmhd = Round("localhost", out failure);
 			Assert.True(failure == null, failure);
 			Assert.Equal("Microsoft Windows Server 2008 R2 Enterprise", vmhd.OsName);
 			Assert.True(vmhd.isServicePackInstalled);
@@ -65,16 +147,126 @@ namespace MSVMConfigTool.Tests
 			Assert.Equal(2048, ((VMMemory)web.memoryData.MemoryList["WebServer"]).VirtualQuantity);
 			Assert.Equal("D:\\Hyper-V\\WebServer.vhd", web.HardDiskData.VmHardDiskLocation);
 			Assert.Equal(40UL << 30, web.HardDiskData.VmHardDiskSize);
-			Assert.Empty(Vm(vmhd, "BuildAgent").cpuData.CpuList);
 		}
 
 		[Fact]
 		public void UnknownHostFailsToConnect()
 		{
-			WorkerThread worker;
 			string failure;
-			Assert.Null(Round("no-such-host.invalid", out worker, out failure));
+			Assert.Null(Round("no-such-host.invalid", out failure));
 			Assert.StartsWith("no-such-host.invalid :: ", failure);
+		}
+
+		[Fact]
+		public void PowerChangeReachesNewState()
+		{
+			using (Session s = new Session())
+			{
+				VMData vd = s.Select("TestClient");
+				Assert.Equal(32769, vd.PowerState);
+				Assert.Empty(vd.cpuData.CpuList);
+				s.Form.applyPowerToVM(2);
+				s.Until(() => s.Messages.Contains("Successfully modified power state"));
+				// The refresh that follows re-reads the host: the VM runs, with its processor.
+				s.Until(() => vd.cpuData.CpuList.Count == 1);
+				Assert.Equal(2, vd.PowerState);
+			}
+		}
+
+		[Fact]
+		public void CpuCountChangeIsReadBack()
+		{
+			using (Session s = new Session())
+			{
+				VMData vd = s.Select("BuildAgent");
+				Assert.Equal(1, vd.cpuData.processorCount);
+				((ComboBox)s.Field<CPUPanel>("cpuPanel1").Controls.Find("cmb_CpuCount", true)[0]).SelectedItem = 2;
+				s.Form.applyConfiguration(s.Host, vd, 2);
+				Assert.Equal(2, vd.cpuData.processorCount);
+				Assert.Contains("CPU Count was modified successfully.", s.Messages);
+			}
+		}
+
+		[Fact]
+		public void RamChangeIsReadBack()
+		{
+			using (Session s = new Session())
+			{
+				VMData vd = s.Select("BuildAgent");
+				RAMPanel ram = s.Field<RAMPanel>("ramPanel1");
+				((NumericUpDown)ram.Controls.Find("nud_StartupMemory", true)[0]).Value = 1536;
+				((NumericUpDown)ram.Controls.Find("nud_Limit", true)[0]).Value = 3072;
+				s.Form.applyConfiguration(s.Host, vd, 3);
+				VMMemory memory = (VMMemory)vd.memoryData.MemoryList["BuildAgent"];
+				Assert.Equal(1536, memory.VirtualQuantity);
+				Assert.Equal(3072, memory.Limit);
+				Assert.True(memory.DynamicMemoryEnabled);
+				Assert.Contains("Configuration of RAM applied Successfully.", s.Messages);
+			}
+		}
+
+		[Fact]
+		public void BootOrderChangeIsReadBack()
+		{
+			using (Session s = new Session())
+			{
+				VMData vd = s.Select("BuildAgent");
+				s.Field<BootOrderPanel>("bootOrderPanel1").setBootOrder(new short[] { 3, 0, 2, 1 }, s.Host, vd);
+				s.Form.applyConfiguration(s.Host, vd, 1);
+				Assert.Equal(new short[] { 3, 0, 2, 1 }, vd.bootOrder);
+				Assert.Contains("Boot Order was Changed Successfully", s.Messages);
+			}
+		}
+
+		[Fact]
+		public void DiskExpandNeedsTheHostAccount()
+		{
+			using (Session s = new Session())
+			{
+				VMData vd = s.Select("BuildAgent");
+				ulong size = vd.HardDiskData.VmHardDiskSize;
+				vd.HardDiskData.ForExtend = true;
+				vd.HardDiskData.VmExpandableSize = (size >> 30) + 5;
+				s.Form.validateScope(s.Host, vd, "Administrator", "wrong");
+				Assert.Contains(s.Messages, m => m.Contains("Access is denied"));
+				s.Form.validateScope(s.Host, vd, "Administrator", "Stand-in1");
+				Assert.Contains("Virtual Hard Disk was Expanded Successfully", s.Messages);
+				// The refresh after the change reads the disk's new size from the host.
+				s.Until(() => vd.HardDiskData.VmHardDiskSize == size + (5UL << 30));
+			}
+		}
+
+		[Fact]
+		public void DiskBackUpCopiesTheVhd()
+		{
+			using (Session s = new Session())
+			{
+				VMData vd = s.Select("BuildAgent");
+				string copy = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vhd", "D", "Hyper-V", "BuildAgent-backup.Vhd.vhd");
+				File.Delete(copy);
+				vd.HardDiskData.ForExtend = false;
+				vd.HardDiskData.NewBackUpName = "BuildAgent-backup";
+				s.Form.applyConfiguration(s.Host, vd, 4);
+				Assert.Equal((long)vd.HardDiskData.VmHardDiskSize, new FileInfo(copy).Length);
+			}
+		}
+
+		[Fact]
+		public void SnapshotIsCreatedAndListed()
+		{
+			using (Session s = new Session())
+			{
+				VMData vd = s.Select("WebServer");
+				WorkerThread worker = (WorkerThread)s.Form.workerHash["localhost"];
+				Func<string[]> ids = () => worker.getSnapshotsForVirtualMachine(s.Host, vd).Cast<System.Management.ManagementObject>().Select(m => (string)m["InstanceID"]).ToArray();
+				string[] before = ids();
+				typeof(MainForm).GetMethod("createSnapShot", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s.Form, new object[] { null, EventArgs.Empty });
+				string created = ids().Except(before).Single();
+				// The VM's own settings now descend from the new snapshot.
+				System.Management.ManagementObject own = worker.getSnapshotsForVirtualMachine(s.Host, vd).Cast<System.Management.ManagementObject>()
+					.Single(m => (string)m["InstanceID"] == "Microsoft:" + vd.Name);
+				Assert.EndsWith("InstanceID=\"" + created + "\"", (string)own["Parent"]);
+			}
 		}
 	}
 }

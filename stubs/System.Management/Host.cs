@@ -25,10 +25,10 @@ namespace System.Management
         internal int Cpus { get { return Convert.ToInt32(Proc["VirtualQuantity"]); } }
         internal ulong MemoryMB { get { return Convert.ToUInt64(Mem["VirtualQuantity"]); } }
 
-        /// <summary>Seconds since the VM was started; 0 when off.</summary>
+        /// <summary>Seconds since the VM last started running; 0 while it is not running.</summary>
         internal double Seconds(DateTime now)
         {
-            return (ushort)Cs["EnabledState"] == 3 ? 0 : (now - Started).TotalSeconds;
+            return Running ? (now - Started).TotalSeconds : 0;
         }
     }
 
@@ -438,7 +438,7 @@ namespace System.Management
                         o["ReturnValue"] = 4096u;
                         o["Job"] = StartJob(() =>
                         {
-                            if ((ushort)vm.Cs["EnabledState"] == 3)
+                            if (!vm.Running)
                                 vm.Started = DateTime.UtcNow;
                             vm.Cs["EnabledState"] = to;
                             return null;
