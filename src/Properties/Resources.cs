@@ -3,7 +3,7 @@ using System.Drawing;
 namespace MSVMConfigTool.Properties
 {
     /// <summary>
-    /// The program's images. No art ships with the project, so each one is a blank (transparent)
+    /// The program's images. No art ships with the project, so each one is a blank grey
     /// bitmap of the size its control shows it at; like a resource lookup, every read returns a
     /// new Bitmap.
     /// </summary>
@@ -11,7 +11,13 @@ namespace MSVMConfigTool.Properties
     {
         private static Bitmap blank(int width, int height)
         {
-            return new Bitmap(width, height);
+            Bitmap bitmap = new Bitmap(width, height);
+            // Plain grey, so that image buttons can still be seen and found.
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.Silver);
+            }
+            return bitmap;
         }
 
         internal static Bitmap BOOT { get { return blank(16, 16); } }
