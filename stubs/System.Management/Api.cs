@@ -28,9 +28,7 @@ namespace System.Management
 
     public enum ManagementStatus
     {
-        Failed,
         NotFound,
-        InvalidClass,
         InvalidQuery,
         InvalidNamespace,
         InvalidMethod
@@ -140,8 +138,6 @@ namespace System.Management
             foreach (Row r in rows)
                 items.Add(new ManagementObject(scope, r));
         }
-
-        public int Count { get { return items.Count; } }
 
         public IEnumerator GetEnumerator()
         {
