@@ -1068,6 +1068,8 @@ namespace MSVMConfigTool
           
             // The message box belongs to the thread that first asks for it: this one, before any worker starts.
             MessageWindow.getInstance();
+            // Workers marshal their results through this form's handle (InvokeRequired, BeginInvoke), so it exists before they start.
+            CreateHandle();
             connectToDevice();
             pic_refresh.Enabled = false;
            // The right pane holds serverSettingsPanel, configPanel and hostGUIComponent1 at the
