@@ -97,7 +97,7 @@ namespace MSVMConfigTool
             // 
             // roundedBorderTableLayoutPanel1
             // 
-            this.roundedBorderTableLayoutPanel1.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.roundedBorderTableLayoutPanel1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
             this.roundedBorderTableLayoutPanel1.BackColor = System.Drawing.Color.FromArgb(210, 210, 210);
             this.roundedBorderTableLayoutPanel1.BottomColor = System.Drawing.SystemColors.Control;
             this.roundedBorderTableLayoutPanel1.BottomLeftCircleRadius = 10;
