@@ -67,13 +67,9 @@ namespace MSVMConfigTool.Tests
 				localhost.UserName = "";
 				localhost.Password = "";
 				GeneralUtil.vmHostList = new Hashtable();
+				GeneralUtil.vmHostList.Add("localhost", localhost);
 				Form = new MainForm();
 				Form.Show();
-				// Started once the window exists: a worker started by the constructor (a saved host)
-				// sets the status text from its own thread while Show creates the window, which
-				// crashes Mono.
-				GeneralUtil.vmHostList.Add("localhost", localhost);
-				Form.connectToDevice();
 				closer.Interval = 50;
 				closer.Tick += delegate
 				{
