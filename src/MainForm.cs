@@ -355,7 +355,6 @@ namespace MSVMConfigTool
             this.pic_refresh.TabStop = false;
             this.toolTip1.SetToolTip(this.pic_refresh, "Click to refresh the values");
             this.pic_refresh.Click += new System.EventHandler(this.pic_refresh_Click);
-            this.pic_refresh.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pic_refresh_MouseClick);
             this.pic_refresh.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pic_refresh_MouseDown);
             this.pic_refresh.MouseEnter += new System.EventHandler(this.pic_refresh_MouseEnter);
             this.pic_refresh.MouseLeave += new System.EventHandler(this.pic_refresh_MouseLeave);
