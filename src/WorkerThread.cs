@@ -2020,7 +2020,7 @@ namespace MSVMConfigTool
             try
             {
                 ObjectQuery objQuery = new ObjectQuery(
-                    @"associators of {Msvm_ComputerSystem.CreationClassName='Msvm_ComputerSystem',Name='3501C6B1-1FD2-4A14-B34B-032AEE141CBA'}  WHERE AssocClass=Msvm_ElementSettingData ResultClass=Msvm_VirtualSystemSettingData");
+                    @"associators of {Msvm_ComputerSystem.CreationClassName='Msvm_ComputerSystem',Name='" + vd.Name + @"'}  WHERE AssocClass=Msvm_ElementSettingData ResultClass=Msvm_VirtualSystemSettingData");
 
                 ManagementObjectSearcher s = new ManagementObjectSearcher(virtualScope, objQuery);
                 snapCollection = s.Get();
