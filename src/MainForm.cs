@@ -3556,10 +3556,7 @@ namespace MSVMConfigTool
             ManagementBaseObject inParams;
             if (vd1.HostName.IndexOf("2008") != -1 || (((vd1.HostName.IndexOf("2012") != -1) && (vd1.HostName.IndexOf("2012 R2")) == -1)))
             {
-                // On these hosts the text after the first dot of the source file name is appended
-                // again after a dot, and the copy is made as a dynamic disk.
-                string[] tempArr = vd.VmHardDiskFileName.Split('.');
-                destinationPath= destinationPath +"."+ tempArr[1];
+                // On these hosts the copy is made as a dynamic disk.
                 inParams = ImageManagementService.GetMethodParameters("ConvertVirtualHardDisk");
                 inParams["SourcePath"] = vd.VmHardDiskLocation;
                 inParams["DestinationPath"] = destinationPath;

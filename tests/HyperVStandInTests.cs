@@ -238,7 +238,7 @@ namespace MSVMConfigTool.Tests
 			using (Session s = new Session())
 			{
 				VMData vd = s.Select("BuildAgent");
-				string copy = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vhd", "D", "Hyper-V", "BuildAgent-backup.Vhd.vhd");
+				string copy = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "vhd", "D", "Hyper-V", "BuildAgent-backup.Vhd");
 				File.Delete(copy);
 				vd.HardDiskData.ForExtend = false;
 				vd.HardDiskData.NewBackUpName = "BuildAgent-backup";
