@@ -1439,6 +1439,8 @@ namespace MSVMConfigTool
                 threadHash.Remove(host);
                 break;
             }
+            // The settings pane, disabled while a host connects, opens again so the host can be corrected.
+            this.BeginInvoke(new MethodInvoker(delegate { serverSettingsPanel.Enabled = true; }));
             MessageWindow.getInstance().ShowMessage(errorMessage);
         }
 

@@ -60,14 +60,20 @@ namespace MSVMConfigTool.Tests
 			Hashtable savedHosts = GeneralUtil.vmHostList;
 			System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
 
-			internal Session()
+			internal Session() : this("localhost")
 			{
-				VMHostDetails localhost = new VMHostDetails();
-				localhost.HostName = "localhost";
-				localhost.UserName = "";
-				localhost.Password = "";
+				Until(() => Tree.Nodes.Count > 0 && Tree.Nodes[0].Tag is VMHostDetails);
+				Host = (VMHostDetails)Tree.Nodes[0].Tag;
+			}
+
+			/// <summary>MainForm started with hostName read from the settings file.</summary>
+			internal Session(string hostName)
+			{
+				VMHostDetails saved = new VMHostDetails();
+				saved.HostName = hostName;
 				GeneralUtil.vmHostList = new Hashtable();
-				GeneralUtil.vmHostList.Add("localhost", localhost);
+				GeneralUtil.vmHostList.Add(hostName, saved);
+				Program.readSuccess = true;
 				Form = new MainForm();
 				Form.Show();
 				closer.Interval = 50;
@@ -80,8 +86,6 @@ namespace MSVMConfigTool.Tests
 					}
 				};
 				closer.Start();
-				Until(() => Tree.Nodes.Count > 0 && Tree.Nodes[0].Tag is VMHostDetails);
-				Host = (VMHostDetails)Tree.Nodes[0].Tag;
 			}
 
 			internal T Field<T>(string name)
@@ -151,6 +155,18 @@ namespace MSVMConfigTool.Tests
 			string failure;
 			Assert.Null(Round("no-such-host.invalid", out failure));
 			Assert.StartsWith("no-such-host.invalid :: ", failure);
+		}
+
+		[Fact]
+		public void FailedSavedHostOpensTheSettingsPaneAgain()
+		{
+			using (Session s = new Session("no-such-host.invalid"))
+			{
+				ServerSettingsPanel settings = s.Field<ServerSettingsPanel>("serverSettingsPanel");
+				Assert.False(settings.Enabled);
+				s.Until(() => s.Messages.Count > 0 && settings.Enabled);
+				Assert.StartsWith("no-such-host.invalid :: ", s.Messages[0]);
+			}
 		}
 
 		[Fact]
