@@ -5,22 +5,12 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static MSVMConfigTool.Tests.FormTestHelpers;
 
 namespace MSVMConfigTool.Tests
 {
 	public class ControlsAndDialogsTests
 	{
-		static Control Find(Control parent, string text)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (c.Text == text) return c;
-				Control inner = Find(c, text);
-				if (inner != null) return inner;
-			}
-			return null;
-		}
-
 		// Shows the dialog modally and presses the button with the given text from a timer.
 		static void ShowAndPress(Form dialog, string buttonText)
 		{

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static MSVMConfigTool.Tests.FormTestHelpers;
 
 namespace MSVMConfigTool.Tests
 {
@@ -35,15 +36,6 @@ namespace MSVMConfigTool.Tests
 			timer.Start();
 			Named<Button>(pane, "applyButton").PerformClick();
 			timer.Dispose();
-		}
-
-		static Form Host(Control pane)
-		{
-			var form = new Form { Width = 400, Height = 500 };
-			form.Controls.Add(pane);
-			form.Show();
-			Application.DoEvents();
-			return form;
 		}
 
 		[Fact]

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static MSVMConfigTool.Tests.FormTestHelpers;
 
 namespace MSVMConfigTool.Tests
 {
@@ -12,28 +13,6 @@ namespace MSVMConfigTool.Tests
 		static T Field<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-		}
-
-		static Control Find(Control parent, string text)
-		{
-			foreach (Control c in parent.Controls)
-			{
-				if (c.Text == text) return c;
-				Control inner = Find(c, text);
-				if (inner != null) return inner;
-			}
-			return null;
-		}
-
-		// The pane on a plain shown form, as ConfigPanel hosts it.
-		static Form Host(Control pane)
-		{
-			Form f = new Form();
-			f.ClientSize = new Size(400, 520);
-			f.Controls.Add(pane);
-			f.Show();
-			Application.DoEvents();
-			return f;
 		}
 
 		// Presses the given button of each dialog once it shows, in turn, so no modal dialog waits.
