@@ -214,6 +214,10 @@ namespace MSVMConfigTool
             int y;
 
             Color lineColor = normalColor;
+            if (this.usage >= criticalThreshold)
+                lineColor = criticalColor;
+            else if (this.usage >= warningThreshold)
+                lineColor = warningColor;
 
 
             // Draw Usage bar ...
@@ -229,12 +233,13 @@ namespace MSVMConfigTool
             if (this.usage > 0 && this.usage < 6.67)
                 yu = (double)1;
 
+            using (System.Drawing.SolidBrush lineBrush = new System.Drawing.SolidBrush(lineColor))
             for (int i = 0; i < yu; i++)
             {
                 // Each column is Width/2-2 wide. At a width of 27 they cover x 2 to 12 and 15 to
                 // 25, leaving a gap in the middle.
-                g.FillRectangle(new System.Drawing.SolidBrush(lineColor), 2, y, panel1.Width/2-2, 1);
-                g.FillRectangle(new System.Drawing.SolidBrush(lineColor), 2+panel1.Width/2, y, panel1.Width/2-2, 1);
+                g.FillRectangle(lineBrush, 2, y, panel1.Width/2-2, 1);
+                g.FillRectangle(lineBrush, 2+panel1.Width/2, y, panel1.Width/2-2, 1);
                 y-=2;
             }
 
@@ -326,17 +331,23 @@ namespace MSVMConfigTool
             // The region clips the whole control and is rebuilt on every paint of panel1, so
             // corner changes only show after the next repaint.
             this.Region = new Region(pathFlat);
+            pathFlat.Dispose();
+        }
 
-
+        /// <summary>
+        /// The gradient fills the control's own background, behind the bar panel and the chart.
+        /// </summary>
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
 
             if (gradientModeEnabled == true)
             {
                 Rectangle gradientRect = new Rectangle(0, 0, this.Width, this.Height);
-                System.Drawing.Drawing2D.LinearGradientBrush linearBrush =
+                using (System.Drawing.Drawing2D.LinearGradientBrush linearBrush =
                     new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, this.Width,
-                    this.Height), topColor, bottomColor, this.gradientMode);
-
-                e.Graphics.FillRectangle(linearBrush, gradientRect);
+                    this.Height), topColor, bottomColor, this.gradientMode))
+                    e.Graphics.FillRectangle(linearBrush, gradientRect);
             }
         }
 

@@ -19,7 +19,7 @@ namespace MSVMConfigTool {
             topColor = BackColor;
             bottomColor = BackColor;
             computeGradientBrush();
-            borderColor = Color.Transparent;
+            borderColor = Color.FromArgb(40, 40, 40);
             // Derived from the current Font, so a Font set later in the designer does not change
             // boldFont.
             boldFont = new Font(Font, FontStyle.Bold);
@@ -291,7 +291,7 @@ namespace MSVMConfigTool {
             else if (Enabled == true) {
                 SizeF sf = g.MeasureString(Text, Font);
 
-                g.DrawString(Text, boldFont, new SolidBrush(Color.FromArgb(40, 40, 40)), (width / 2) - (sf.Width / 2), (height / 2) - (sf.Height / 2));
+                g.DrawString(Text, normalFont, new SolidBrush(Color.FromArgb(40, 40, 40)), (width / 2) - (sf.Width / 2), (height / 2) - (sf.Height / 2));
             }
         }
     }

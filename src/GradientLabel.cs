@@ -61,9 +61,11 @@ namespace MSVMConfigTool
             Rectangle rectangle = new Rectangle(0, 0, this.Width, this.Height);
 
             // A zero width or height gives an empty rectangle, which the brush constructor
-            // rejects, so painting a collapsed label throws.
-            LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, this.Width, this.Height), topColor, bottomColor, mode);
-            g.FillRectangle(brush, rectangle);
+            // rejects, so a collapsed label gets no gradient.
+            if (rectangle.Width <= 0 || rectangle.Height <= 0)
+                return;
+            using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, this.Width, this.Height), topColor, bottomColor, mode))
+                g.FillRectangle(brush, rectangle);
         }
     }
 }

@@ -38,8 +38,10 @@ namespace MSVMConfigTool
             textRect.Height = tSize.Height;
             // Fill the caption area with the back colour first so the border line does not show
             // through behind the text.
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), textRect);
-            e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), textRect);
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                e.Graphics.FillRectangle(backBrush, textRect);
+            using (SolidBrush textBrush = new SolidBrush(this.ForeColor))
+                e.Graphics.DrawString(this.Text, this.Font, textBrush, textRect);
         }
 
     }

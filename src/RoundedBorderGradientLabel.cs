@@ -47,9 +47,11 @@ namespace MSVMConfigTool
                 System.Drawing.Rectangle rectangle = new System.Drawing.Rectangle(0, 0, this.Width, this.Height);
 
                 // A zero width or height gives an empty rectangle, which the brush constructor
-                // rejects, so painting a collapsed label throws.
-                System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Rectangle(0, 0, this.Width, this.Height), topColor, bottomColor, mode);
-                g.FillRectangle(brush, rectangle);
+                // rejects, so a collapsed label gets no gradient.
+                if (rectangle.Width <= 0 || rectangle.Height <= 0)
+                    return;
+                using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new System.Drawing.Rectangle(0, 0, this.Width, this.Height), topColor, bottomColor, mode))
+                    g.FillRectangle(brush, rectangle);
             }
         }
     

@@ -99,7 +99,7 @@ namespace MSVMConfigTool
         /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            base.OnPaint(e);
+            base.OnPaintBackground(e);
             Graphics gp = e.Graphics;
 
             Pen borderPen = new Pen(System.Drawing.Color.Black);
@@ -222,9 +222,11 @@ namespace MSVMConfigTool
             // A new Region is assigned on every background paint, so the clipped shape follows the
             // current size, flags and radii.
             this.Region = new Region(gpLabel);
-            gp.FillPath(
-                new SolidBrush(this.BackColor),
-                gpLabel);
+            using (SolidBrush backBrush = new SolidBrush(this.BackColor))
+                gp.FillPath(
+                    backBrush,
+                    gpLabel);
+            gpLabel.Dispose();
 
 
 

@@ -292,6 +292,7 @@ namespace MSVMConfigTool
             // Assigning Region clips both painting and mouse hits to the path. It is rebuilt on
             // every paint, so corner or size changes take effect on the next repaint.
             panel.Region = new System.Drawing.Region(path);
+            path.Dispose();
 
             if (gradientModeEnabled == true)
             {
@@ -300,9 +301,8 @@ namespace MSVMConfigTool
 
                 // The brush rectangle matches the control bounds, so the gradient runs once across
                 // the whole panel whatever direction GradientMode selects.
-                LinearGradientBrush grBrush = new LinearGradientBrush(new Rectangle(0, 0, panel.Width, panel.Height), topColor, bottomColor, gradientMode);
-
-                g.FillRectangle(grBrush, gradientRectangle);
+                using (LinearGradientBrush grBrush = new LinearGradientBrush(new Rectangle(0, 0, panel.Width, panel.Height), topColor, bottomColor, gradientMode))
+                    g.FillRectangle(grBrush, gradientRectangle);
             }
         }
     }

@@ -242,9 +242,6 @@ namespace MSVMConfigTool
                     MessageWindow.getInstance().ShowMessage("Value entered is out of range. Please enter value between 1 to "+ maxValue + ".");
                     e.Cancel = true;
                     textBox1.Select(0, textBox1.Text.Length);
-                    // After one failed check the flag is cleared, so the next Validating pass
-                    // returns early and focus can leave with the bad text still there.
-                    textBox1.CausesValidation = false;
                 }
                 catch (FormatException fe)
                 {
@@ -252,7 +249,6 @@ namespace MSVMConfigTool
                     MessageWindow.getInstance().ShowMessage("Invalid format : Please enter value between 1 to " + maxValue);
                     e.Cancel = true;
                     textBox1.Select(0, textBox1.Text.Length);
-                    textBox1.CausesValidation = false;
                 }
                 catch (ArgumentOutOfRangeException aorex)
                 {
@@ -260,7 +256,6 @@ namespace MSVMConfigTool
                     MessageWindow.getInstance().ShowMessage("Value entered is out of range. Please enter value between 1 to " + maxValue + ".");
                     e.Cancel = true;
                     textBox1.Select(0, textBox1.Text.Length);
-                    textBox1.CausesValidation = false;
                 }
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -128,6 +129,97 @@ namespace MSVMConfigTool.Tests
 			finally
 			{
 				Application.ThreadException -= onError;
+			}
+		}
+
+		static Bitmap Drawn(Control c)
+		{
+			Bitmap b = new Bitmap(c.Width, c.Height);
+			c.DrawToBitmap(b, new Rectangle(0, 0, c.Width, c.Height));
+			return b;
+		}
+
+		[Fact]
+		public void GradientButton_BorderAndBoldTextOnlyWhileTheMouseIsOver()
+		{
+			using (var form = new Form())
+			{
+				// Set up as the panes set up their Edit, Apply and Reset buttons.
+				var button = new GradientButton { Text = "Apply", Size = new Size(75, 25), FlatStyle = FlatStyle.Flat, ForeColor = Color.FromArgb(250, 250, 250) };
+				button.FillColor = Color.FromArgb(60, 112, 172);
+				form.Controls.Add(button);
+				form.Show();
+				FieldInfo mouseOver = typeof(GradientButton).GetField("mouseOver", BindingFlags.Instance | BindingFlags.NonPublic);
+				Bitmap plain = Drawn(button);
+				mouseOver.SetValue(button, true);
+				Bitmap hovered = Drawn(button);
+				// The left edge darkens under the border.
+				Assert.True(hovered.GetPixel(0, 13).GetBrightness() < plain.GetPixel(0, 13).GetBrightness() - 0.1f);
+				// Bold text inks more of the inside than the normal font does.
+				Func<Bitmap, int> ink = b =>
+				{
+					int n = 0;
+					for (int x = 4; x < b.Width - 4; x++)
+						for (int y = 4; y < b.Height - 4; y++)
+							if (b.GetPixel(x, y).GetBrightness() < 0.5f) n++;
+					return n;
+				};
+				Assert.True(ink(hovered) > ink(plain) * 1.1, ink(hovered) + " vs " + ink(plain));
+			}
+		}
+
+		[Fact]
+		public void CpuGauge_BarsTakeThresholdColours_GradientStaysBehindThem()
+		{
+			using (var form = new Form { ClientSize = new Size(320, 80) })
+			{
+				// As HostGUIComponent sets it up, with the gradient turned on.
+				var gauge = new CpuUsageControl { NormalColor = Color.Green, WarningColor = Color.Orange, CriticalColor = Color.Red, WarningThreshold = 60, CriticalThreshold = 80 };
+				gauge.GradientModeEnabled = true;
+				gauge.TopColor = gauge.BottomColor = Color.Blue;
+				form.Controls.Add(gauge);
+				form.Show();
+				Panel bars = (Panel)typeof(CpuUsageControl).GetField("panel1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(gauge);
+				foreach (var usage in new[] { Tuple.Create(30, Color.Green), Tuple.Create(70, Color.Orange), Tuple.Create(90, Color.Red) })
+				{
+					gauge.Usage = usage.Item1;
+					Assert.Equal(usage.Item2.ToArgb(), Drawn(bars).GetPixel(3, bars.Height - 2).ToArgb());
+				}
+				Assert.Equal(Color.Blue.ToArgb(), Drawn(gauge).GetPixel(3, 3).ToArgb());
+			}
+		}
+
+		[Fact]
+		public void GradientLabels_WithNoWidth_PaintWithoutThrowing()
+		{
+			using (Bitmap b = new Bitmap(1, 1))
+			using (Graphics g = Graphics.FromImage(b))
+			{
+				MethodInfo paintBackground = typeof(Control).GetMethod("OnPaintBackground", BindingFlags.Instance | BindingFlags.NonPublic);
+				foreach (Control label in new Control[] { new GradientLabel(), new RoundedBorderGradientLabel() })
+				{
+					label.Size = new Size(0, 20);
+					paintBackground.Invoke(label, new object[] { new PaintEventArgs(g, new Rectangle(0, 0, 1, 1)) });
+				}
+			}
+		}
+
+		[Fact]
+		public void PercentageBox_RefusesAnOutOfRangeValueEachTimeItIsChecked()
+		{
+			var box = new TextBoxUserControl { TextType = "Percentage", CausesValidation = true, TextBoxText = "150" };
+			using (Form form = Host(box))
+			{
+				var timer = new System.Windows.Forms.Timer { Interval = 50 };
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form f in Application.OpenForms)
+						if (f is MessageWindow && f.Visible) { f.Close(); return; }
+				};
+				timer.Start();
+				Assert.False(box.ValidateChildren());
+				Assert.False(box.ValidateChildren());
+				timer.Dispose();
 			}
 		}
 	}
