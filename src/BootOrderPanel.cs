@@ -746,6 +746,7 @@ namespace MSVMConfigTool
             // given size. This keeps the right and bottom edges inside the client area.
             Rectangle rect = new Rectangle(new Point(this.dataGridView1.ClientRectangle.X, this.dataGridView1.ClientRectangle.Y), new Size(this.dataGridView1.ClientRectangle.Width - 1, this.dataGridView1.ClientRectangle.Height - 1));
             graphics.DrawRectangle(pen, rect);
+            pen.Dispose();
         }
 
         private void paintHeader(object sender, DataGridViewCellPaintingEventArgs e)

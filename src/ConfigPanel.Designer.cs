@@ -207,6 +207,7 @@ namespace MSVMConfigTool
             path.CloseFigure();
 
             this.Region = new System.Drawing.Region(path);
+            path.Dispose();
         }
         public ConfigPanel()
         {
@@ -218,6 +219,7 @@ namespace MSVMConfigTool
             pic_BootOrder.Enabled = en;
             pic_RAM.Enabled = en;
             pic_CPU.Enabled = en;
+            pic_HardDisk.Enabled = en;
         }
         public void setPanels(System.Collections.Hashtable ht)
         {

@@ -1335,7 +1335,8 @@ namespace MSVMConfigTool
             if (vmhd.anyRemovedNodes)
             {
                 System.Diagnostics.Debug.WriteLine(" MainForm :: Number of nodes in vmhd : "+vmhd.VmList.Count+"  :: nodes in parentNode: "+parentNode.Nodes.Count);
-                foreach (TreeNode node in parentNode.Nodes)
+                // A copy is walked, as removing from Nodes while walking it skips the next node.
+                foreach (TreeNode node in new ArrayList(parentNode.Nodes))
                 {
                     bool isAvailable = false;
                     VMData vd = (VMData)node.Tag;
@@ -1432,15 +1433,21 @@ namespace MSVMConfigTool
           
             updateStatusText("Connection to device failed ");
           
-            // The break is needed because removing from a Hashtable while enumerating its Keys
-            // makes the next MoveNext throw. At most one entry is removed.
-            foreach (String host in threadHash.Keys)
-            {
-                threadHash.Remove(host);
-                break;
-            }
+            // Called on the failed host's worker thread; its entry is removed on the UI thread,
+            // which also reads threadHash. The break is needed because removing from a Hashtable
+            // while enumerating its Keys makes the next MoveNext throw.
+            Thread failedThread = Thread.CurrentThread;
             // The settings pane, disabled while a host connects, opens again so the host can be corrected.
-            this.BeginInvoke(new MethodInvoker(delegate { serverSettingsPanel.Enabled = true; }));
+            this.BeginInvoke(new MethodInvoker(delegate {
+                foreach (String host in threadHash.Keys)
+                {
+                    if (threadHash[host] == failedThread)
+                    {
+                        threadHash.Remove(host);
+                        break;
+                    }
+                }
+                serverSettingsPanel.Enabled = true; }));
             MessageWindow.getInstance().ShowMessage(errorMessage);
         }
 
@@ -1537,9 +1544,9 @@ namespace MSVMConfigTool
                 int y = 0;
                 IntPtr sysMenuHandle = GetSystemMenu(this.Handle, false);
                 uint revertId = GetMenuItemID(sysMenuHandle, 4);
-                uint maximizeId = GetMenuItemID(sysMenuHandle, 1);
+                uint maximizeId = GetMenuItemID(sysMenuHandle, 4);
                 uint minimizeId = GetMenuItemID(sysMenuHandle, 3);
-                // Flag 1 greys the item at menu position 1 and flag 0 enables the one at position
+                // Flag 1 greys Maximize at menu position 4 and flag 0 enables Minimize at position
                 // 3. These positions depend on the system menu's item order.
                 EnableMenuItem(sysMenuHandle, maximizeId, 1);
                 EnableMenuItem(sysMenuHandle, minimizeId, 0);
@@ -1578,15 +1585,15 @@ namespace MSVMConfigTool
        
         
         /// <summary>
-        /// Called by WD with 1 when the deletion is confirmed, and acts on the first root node of
-        /// hostVMTree. The host is dropped from workerHash, threadHash and GeneralUtil.vmHostList
+        /// Called by WD with 1 when the deletion is confirmed, and acts on the host node that was
+        /// clicked, which hostVMTree_NodeMouseClick made the selection. The host is dropped from workerHash, threadHash and GeneralUtil.vmHostList
         /// before its thread is aborted. The reduced list is written out after the node is removed.
         /// </summary>
         public void AcceptedWarning(int i)
         {
             if (i == 1)
             {
-                TreeNode rootNode = hostVMTree.Nodes[0];
+                TreeNode rootNode = hostVMTree.SelectedNode;
                 VMHostDetails hostDetailsOfNode = (VMHostDetails)rootNode.Tag;
                 updateStatusText("Stopping Worker Thread for the host : "+hostDetailsOfNode.HostName);
                 try
@@ -2284,9 +2291,9 @@ namespace MSVMConfigTool
                     }
                 }
                 // Runs after the deleted and changed loops on purpose. A host with new credentials
-                // is listed in both changedHosts and newHosts. Its old entries must already be
-                // gone from threadHash, workerHash and GeneralUtil.vmHostList, because
-                // Hashtable.Add throws on a key that is still present.
+                // is listed in both changedHosts and newHosts. The loops above drop its old entries
+                // only when it has a node in the tree; a host whose connection failed has none, so
+                // its entries are replaced here rather than added.
                 if (ht.ContainsKey("newHosts"))
                 {
                     ArrayList newHostsList = (ArrayList)ht["newHosts"];
@@ -2312,9 +2319,9 @@ namespace MSVMConfigTool
 
                         Thread thrd = new Thread(worker.startBackgroundWork);
                         thrd.Start();
-                        threadHash.Add(detailsBK.HostName, thrd);
-                        workerHash.Add(detailsBK.HostName, worker);
-                        GeneralUtil.vmHostList.Add(str, detailsBK);
+                        threadHash[detailsBK.HostName] = thrd;
+                        workerHash[detailsBK.HostName] = worker;
+                        GeneralUtil.vmHostList[str] = detailsBK;
 
 
                     }
@@ -3363,6 +3370,7 @@ namespace MSVMConfigTool
             VMData vd = (VMData)(treeNode.Tag);
             if (targetState == -1)
             {
+                EisableAllCancelAndRefreshButtons(true);
                 return;
             }
             if (this.InvokeRequired)
@@ -3381,9 +3389,10 @@ namespace MSVMConfigTool
 
 
         /// <summary>
-        /// Runs on the thread its caller starts. doActionOnCompletion and the panel updates it
-        /// triggers therefore also run off the UI thread. It polls every 100 ms with a budget of
-        /// 180000 ms, so at most 1800 polls: about three minutes plus the time each Get takes.
+        /// Runs on the thread its caller starts. doActionOnCompletion and the final enabling of
+        /// the controls are invoked on the UI thread. It polls every 100 ms with a budget of
+        /// 180000 ms, so at most 1800 polls: about three minutes plus the time each Get takes. A
+        /// change that completed at once (ReturnValue 0) has no job and is not polled.
         /// </summary>
         public void IsJobCompleted(object argArray)
         {
@@ -3397,9 +3406,13 @@ namespace MSVMConfigTool
                 string jobPath = (string)outParams["Job"];
 
                 int timeConsumed = 180000;
-                int currentPercentComplete = 0;
-                ManagementObject jobOb = new ManagementObject(scope, new ManagementPath(jobPath), null);
-                jobOb.Get();
+                int currentPercentComplete = ((uint)outParams["ReturnValue"] == 0) ? 100 : 0;
+                ManagementObject jobOb = null;
+                if (currentPercentComplete < 100)
+                {
+                    jobOb = new ManagementObject(scope, new ManagementPath(jobPath), null);
+                    jobOb.Get();
+                }
                 int sameValueCount = 0;
                 while ((currentPercentComplete < 100) && (timeConsumed > 0))
                 {
@@ -3431,7 +3444,7 @@ namespace MSVMConfigTool
                     // configTag is stored as a boxed int; Convert.ToInt64 reads it whatever the
                     // boxed integer type is.
                     long configTag = Convert.ToInt64(ht["configTag"]);
-                    doActionOnCompletion(ht,(int)configTag);
+                    this.Invoke(new MethodInvoker(delegate { doActionOnCompletion(ht,(int)configTag); }));
                 }
                 else
                 {
@@ -3445,7 +3458,7 @@ namespace MSVMConfigTool
             }
             // Runs on every path, including failures, so the controls the caller disabled come
             // back.
-            EisableAllCancelAndRefreshButtons(true);
+            this.Invoke(new MethodInvoker(delegate { EisableAllCancelAndRefreshButtons(true); }));
         }
 
         /// <summary>
@@ -3594,9 +3607,8 @@ namespace MSVMConfigTool
                 moCreateVhd["Type"] = vd.VmHardDiskType;               
                 moCreateVhd["Format"] = vd.VmHardDiskFormat;
                 moCreateVhd["ParentPath"] = null;
-                // VmHardDiskSize is multiplied by Size1G here, so it is read as gigabytes: 40
-                // gives 42949672960 bytes.
-                moCreateVhd["MaxInternalSize"] = vd.VmHardDiskSize*Size1G;
+                // VmHardDiskSize is already in bytes, as the expand path reads it.
+                moCreateVhd["MaxInternalSize"] = vd.VmHardDiskSize;
                 moCreateVhd["BlockSize"] = 0;
                 moCreateVhd["LogicalSectorSize"] = 0;
                 moCreateVhd["PhysicalSectorSize"] = 0;
@@ -3801,6 +3813,7 @@ namespace MSVMConfigTool
             }
             catch (Exception exp)
             {
+                EisableAllCancelAndRefreshButtons(true);
                 MessageWindow.getInstance().ShowMessage("There was a problem performing the operation . . . "+exp.Message+exp.StackTrace);
             }
         }
@@ -3875,6 +3888,7 @@ namespace MSVMConfigTool
             }
             catch (Exception)
             {
+                EisableAllCancelAndRefreshButtons(true);
                 updateStatusText("There was a problem performing the operation . . . ");
             }
         }
@@ -4320,6 +4334,7 @@ namespace MSVMConfigTool
         {
             themePanel.BringToFront();
             themePanel.Visible = true;
+            if (tp != null) tp.Dispose();
             tp = new System.Windows.Forms.Timer();
             tp.Interval = 3000;
             tp.Tick += new EventHandler(TimerEventProcessor);
@@ -4410,10 +4425,10 @@ namespace MSVMConfigTool
                 return;
             }
                     configPanel.BringToFront();
-               // With a host node selected, its first VM is selected instead. With no selection at
-               // all this throws NullReferenceException, which is swallowed.
-               if (hostVMTree.SelectedNode.Level == 0)
-                   hostVMTree.SelectedNode = hostVMTree.Nodes[0].Nodes[0];
+               // With a host node selected, its first VM, if it has one, is selected instead. With
+               // no selection at all this throws NullReferenceException, which is swallowed.
+               if (hostVMTree.SelectedNode.Level == 0 && hostVMTree.SelectedNode.Nodes.Count > 0)
+                   hostVMTree.SelectedNode = hostVMTree.SelectedNode.Nodes[0];
                
               }catch(NullReferenceException){}
         }

@@ -222,5 +222,14 @@ namespace MSVMConfigTool.Tests
 				timer.Dispose();
 			}
 		}
+
+		[Fact]
+		public void ConfigPanel_LockedWhileAChangeRuns_LocksEveryTab()
+		{
+			var panel = new ConfigPanel();
+			panel.EnableAllControls(false);
+			foreach (string tab in new[] { "pic_Power", "pic_BootOrder", "pic_RAM", "pic_CPU", "pic_HardDisk" })
+				Assert.False(panel.Controls.Find(tab, true)[0].Enabled, tab);
+		}
 	}
 }

@@ -58,6 +58,7 @@ namespace MSVMConfigTool.Tests
 			internal VMHostDetails Host;
 			internal List<string> Messages = new List<string>();
 			Hashtable savedHosts = GeneralUtil.vmHostList;
+			string settingsFile = GeneralUtil.SettingsFile;
 			System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
 
 			internal Session() : this("localhost")
@@ -66,13 +67,17 @@ namespace MSVMConfigTool.Tests
 				Host = (VMHostDetails)Tree.Nodes[0].Tag;
 			}
 
-			/// <summary>MainForm started with hostName read from the settings file.</summary>
-			internal Session(string hostName)
+			internal Session(params string[] hostNames) : this(hostNames.Select(h => new VMHostDetails { HostName = h }).ToArray())
 			{
-				VMHostDetails saved = new VMHostDetails();
-				saved.HostName = hostName;
+			}
+
+			/// <summary>MainForm started with these hosts read from the settings file.</summary>
+			internal Session(params VMHostDetails[] savedHosts)
+			{
 				GeneralUtil.vmHostList = new Hashtable();
-				GeneralUtil.vmHostList.Add(hostName, saved);
+				foreach (VMHostDetails saved in savedHosts)
+					GeneralUtil.vmHostList.Add(saved.HostName, saved);
+				GeneralUtil.SettingsFile = Path.GetTempFileName();
 				Program.readSuccess = true;
 				Form = new MainForm();
 				Form.Show();
@@ -122,6 +127,8 @@ namespace MSVMConfigTool.Tests
 					t.Abort();
 				Form.Dispose();
 				GeneralUtil.vmHostList = savedHosts;
+				File.Delete(GeneralUtil.SettingsFile);
+				GeneralUtil.SettingsFile = settingsFile;
 			}
 		}
 
@@ -170,6 +177,53 @@ namespace MSVMConfigTool.Tests
 		}
 
 		[Fact]
+		public void FailedSavedHostConnectsWithNewCredentials()
+		{
+			using (Session s = new Session(new VMHostDetails { HostName = "localhost", UserName = "Administrator", Password = "wrong" }))
+			{
+				ServerSettingsPanel settings = s.Field<ServerSettingsPanel>("serverSettingsPanel");
+				s.Until(() => s.Messages.Count > 0 && settings.Enabled);
+				object failedWorker = s.Form.workerHash["localhost"];
+				settings.populateDetails(new Hashtable { { "localhost", new VMHostDetails { HostName = "localhost", UserName = "Administrator", Password = "Stand-in1" } } });
+				s.Form.SettingsConnectClicked();
+				s.Until(() => s.Tree.Nodes.Count == 1);
+				Assert.NotSame(failedWorker, s.Form.workerHash["localhost"]);
+				Assert.Equal("Stand-in1", ((VMHostDetails)GeneralUtil.vmHostList["localhost"]).Password);
+			}
+		}
+
+		[Fact]
+		public void OfSeveralHosts_TheFailedOneLeavesAndTheClickedOneIsDeleted()
+		{
+			using (Session s = new Session("localhost", "127.0.0.1", "no-such-host.invalid"))
+			{
+				s.Until(() => s.Tree.Nodes.Count == 2 && s.Messages.Count == 1 && s.Form.threadHash.Count == 2);
+				Assert.False(s.Form.threadHash.ContainsKey("no-such-host.invalid"));
+				string first = ((VMHostDetails)s.Tree.Nodes[0].Tag).HostName, second = ((VMHostDetails)s.Tree.Nodes[1].Tag).HostName;
+				// The delete icon on the second host node selects it, then Yes confirms.
+				s.Tree.SelectedNode = s.Tree.Nodes[1];
+				s.Form.AcceptedWarning(1);
+				Assert.Equal(first, ((VMHostDetails)s.Tree.Nodes.Cast<TreeNode>().Single().Tag).HostName);
+				Assert.True(s.Form.workerHash.ContainsKey(first));
+				Assert.False(s.Form.workerHash.ContainsKey(second));
+			}
+		}
+
+		[Fact]
+		public void RefreshWithoutAnyVm_EmptiesTheHostNode_AndConfigureVmCopes()
+		{
+			using (Session s = new Session())
+			{
+				s.Host.VmList.Clear();
+				s.Host.anyRemovedNodes = true;
+				s.Form.refreshDataEventHandler(s.Host, EventArgs.Empty);
+				Assert.Empty(s.Tree.Nodes[0].Nodes);
+				s.Tree.SelectedNode = s.Tree.Nodes[0];
+				typeof(MainForm).GetMethod("configure_VM_Label_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(s.Form, new object[] { null, EventArgs.Empty });
+			}
+		}
+
+		[Fact]
 		public void PowerChangeReachesNewState()
 		{
 			using (Session s = new Session())
@@ -177,8 +231,16 @@ namespace MSVMConfigTool.Tests
 				VMData vd = s.Select("TestClient");
 				Assert.Equal(32769, vd.PowerState);
 				Assert.Empty(vd.cpuData.CpuList);
+				// No state chosen: nothing is sent and the window stays usable.
+				s.Form.applyPowerToVM(-1);
+				Assert.True(s.Tree.Enabled);
+				Label state = (Label)s.Field<PowerPanel>("powerPanel1").Controls.Find("lbl_CurrentState", true)[0];
+				int uiThread = Thread.CurrentThread.ManagedThreadId, shownOn = 0;
+				state.TextChanged += delegate { shownOn = Thread.CurrentThread.ManagedThreadId; };
 				s.Form.applyPowerToVM(2);
 				s.Until(() => s.Messages.Contains("Successfully modified power state"));
+				// The job watcher's thread hands the new state to the UI thread.
+				Assert.Equal(uiThread, shownOn);
 				// The refresh that follows re-reads the host: the VM runs, with its processor.
 				s.Until(() => vd.cpuData.CpuList.Count == 1);
 				Assert.Equal(2, vd.PowerState);
