@@ -68,12 +68,15 @@ namespace MSVMConfigTool
 
         /// <summary>
         /// Swallows WM_SYSCOMMAND with SC_MAXIMIZE and keeps the window Normal, so the fixed-size
-        /// dialog can never be maximized from any menu or shortcut.
+        /// dialog can never be maximized from any menu or shortcut. SC_CLOSE sets cancel, as the
+        /// close box does.
         /// </summary>
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == 0x0112)
             {
+                if ((int)m.WParam == 0xF060)
+                    cancel = true;
                 if ((int)m.WParam == 0xF030)
                 {
                     WindowState = FormWindowState.Normal;
@@ -118,8 +121,8 @@ namespace MSVMConfigTool
         private string ipAddr1 = "";
         private string ipAddr2 = "";
         /// <summary>
-        /// Set by Cancel and the close box; read by callers through isCancelled() to tell a
-        /// dismissal from accepted settings.
+        /// Set by Cancel, the close box and the system menu's Close; read by callers through
+        /// isCancelled() to tell a dismissal from accepted settings.
         /// </summary>
         public bool cancel = false;
 
@@ -257,9 +260,9 @@ namespace MSVMConfigTool
                         }
                         else if (tbuc_Domain1.TextBoxText.Trim().Length > 0)
                         {
-                            // A domain is rejected only when its first character is a digit;
-                            // anything else is passed on to the WMI authority unchanged.
-                            char c = tbuc_Domain1.TextBoxText[0];
+                            // A domain is rejected only when its first non-blank character is a
+                            // digit; anything else is passed on to the WMI authority unchanged.
+                            char c = tbuc_Domain1.TextBoxText.Trim()[0];
                             if (Char.IsDigit(c))
                             {
                                 MessageBox.Show("Domain Name cannot start with a number.  Please enter a correct value");
@@ -405,7 +408,12 @@ namespace MSVMConfigTool
             gp.AddLine(new Point(angle, 0), new Point(this.Width - angle, 0));
             gp.CloseFigure();
 
+            Region oldRegion = this.Region;
             this.Region = new System.Drawing.Region(gp);
+            if (oldRegion != null)
+                oldRegion.Dispose();
+            gp.Dispose();
+            p.Dispose();
 
 
 
@@ -414,6 +422,7 @@ namespace MSVMConfigTool
             // 32 to y 349, a height of 317.
             g.FillRectangle(fillingBrush, new Rectangle(0, topPanel.Size.Height, 3, BottomPanel.Location.Y - topPanel.Height));
             g.FillRectangle(fillingBrush, new Rectangle(this.Width - 3, topPanel.Size.Height, 3, BottomPanel.Location.Y - topPanel.Height));
+            fillingBrush.Dispose();
         }
 
 
@@ -523,6 +532,7 @@ namespace MSVMConfigTool
                                                                        Color.FromArgb(0, 80, 100),
                                                                        LinearGradientMode.Vertical);
             g.FillRectangle(fillingBrush, new Rectangle(new Point(0, 0), topPanel.Size));
+            fillingBrush.Dispose();
 
 
         }
@@ -539,6 +549,7 @@ namespace MSVMConfigTool
                                                                        Color.FromArgb(0, 110, 159),
                                                                        LinearGradientMode.Vertical);
             g.FillRectangle(fillingBrush, new Rectangle(new Point(0, 0), BottomPanel.Size));
+            fillingBrush.Dispose();
 
         }
         #endregion
@@ -563,11 +574,12 @@ namespace MSVMConfigTool
                 int selection = TrackPopupMenu(hmenu, windowStyle, this.Left + e.X, this.Top + e.Y, 0, this.Handle, IntPtr.Zero);
                 selection = (selection) & 0xffff;
                 PostMessage(this.Handle, selection, IntPtr.Zero, IntPtr.Zero);
-                // SC_CLOSE closes, SC_MAXIMIZE and SC_RESTORE both force Normal, SC_MINIMIZE
-                // minimizes.
+                // SC_CLOSE cancels and closes, SC_MAXIMIZE and SC_RESTORE both force Normal,
+                // SC_MINIMIZE minimizes.
                 switch (selection)
                 {
                     case 0xF060:
+                        cancel = true;
                         Close();
                         break;
                     case 0xF030:

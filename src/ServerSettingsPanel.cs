@@ -189,7 +189,12 @@ namespace MSVMConfigTool
 
             // Setting Region clips the control to the outline, so the cut-off corners are neither
             // drawn nor clickable.
+            Region oldRegion = this.Region;
             this.Region = new Region(path);
+            if (oldRegion != null)
+                oldRegion.Dispose();
+            path.Dispose();
+            p.Dispose();
         }
         /// <summary>
         /// Creates the instance on first call and reuses it afterwards. The constructor is still
@@ -313,8 +318,8 @@ namespace MSVMConfigTool
                     }
                     if (tbuc_Domain1.TextBoxText.Trim().Length > 0)
                     {
-                        // The first character is taken from the text as typed, before trimming.
-                        char ch = tbuc_Domain1.TextBoxText[0];
+                        // The first character is taken from the trimmed text.
+                        char ch = tbuc_Domain1.TextBoxText.Trim()[0];
                         if (Char.IsDigit(ch))
                         {
                             updateStatus("Domain Name cannot start with a number : " + hostTextBox1.TextBoxText);
