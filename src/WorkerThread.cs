@@ -152,10 +152,20 @@ namespace MSVMConfigTool
                 this.cimv2Scope.Connect();
                 this.virtualScope =
                     new ManagementScope("\\\\" + hostName + "\\root\\virtualization", connOptions);
-                this.virtualScope.Connect();
+                // 2012 R2 and later hosts have no v1 namespace; its failure counts only when the
+                // v2 namespace below fails too.
+                ManagementException v1Failure = null;
+                try
+                {
+                    this.virtualScope.Connect();
+                }
+                catch (ManagementException me)
+                {
+                    v1Failure = me;
+                }
 
-                // The v2 namespace may be missing on older hosts; its failure is ignored and
-                // virtualScope12R2 keeps an object that was not connected.
+                // The v2 namespace may be missing on older hosts; its failure is ignored when v1
+                // connected, and virtualScope12R2 keeps an object that was not connected.
                 try
                 {
                     this.virtualScope12R2 =
@@ -164,6 +174,8 @@ namespace MSVMConfigTool
                 }
                 catch (ManagementException)
                 {
+                    if (v1Failure != null)
+                        throw v1Failure;
                     Console.Write("Versions prior to 2012 R2 does not support this query");
                 }
             }
@@ -172,8 +184,8 @@ namespace MSVMConfigTool
                 connFail(this.hostName + " :: " + exc.Message);
                 return null;
             }
-            // Success is reported only after both required namespaces connected; any failure
-            // before this returns null.
+            // Success is reported only after cimv2 and the v1 or v2 virtualization namespace
+            // connected; any failure before this returns null.
             connSucc.Invoke(hostName);
 
             return this.virtualScope;
@@ -393,6 +405,7 @@ namespace MSVMConfigTool
             {
                 
                     dataRetrStart.Invoke(vmhd);
+                bool roundDone = false;
 
                 /*
                  * Retrieving Host Details requirement's ref. MSVMHostConfigToolRequirementDoc SI003
@@ -980,11 +993,10 @@ namespace MSVMConfigTool
                             vd.reInitialize();
                             vd.Name = pc["Name"].Value.ToString();
                             vd.GuestOSName = pc["ElementName"].Value.ToString();
-                            // Hashtable.Add throws on a duplicate key, so two VMs sharing a
-                            // display name, or a display name equal to another VM's Name, ends
-                            // this whole VM pass in the catch below.
-                            guestOSNameToVmData.Add(vd.Name, vd);
-                            guestOSNameToVmData.Add(vd.GuestOSName, vd);
+                            // Two VMs may share a display name, or a display name may equal
+                            // another VM's Name; the later VM then takes that key.
+                            guestOSNameToVmData[vd.Name] = vd;
+                            guestOSNameToVmData[vd.GuestOSName] = vd;
                             tableNameToVmData.Add(vd.Name, vd);
                         }
                         else
@@ -992,6 +1004,7 @@ namespace MSVMConfigTool
                             //otherwise get the existing object
                             vd = (VMData)tableNameToVmData[pc["Name"].Value.ToString()];
                             vd.diskData.FreeDiskSpace = 0;
+                            vd.diskData.TotalDiskSpace = 0;
                         }
 
                         //get the enabled state
@@ -1214,8 +1227,8 @@ namespace MSVMConfigTool
                             {
                                 vd.diskData = new VMDiskData();
                             }
-                            // TotalDiskSpace is only ever added to here, so it accumulates across
-                            // rounds for an existing VM.
+                            // The VM pass zeroes TotalDiskSpace of a known VM, so this sums the
+                            // VM's logical disks of this round.
                             vd.diskData.TotalDiskSpace += (UInt64)(numOfBlocks * blockSize);
 
                         }
@@ -1536,7 +1549,7 @@ namespace MSVMConfigTool
                             string guestOsName = guestOsNameString.Substring(0, guestOsNameString.IndexOf(':'));
 
                             VMData vd = (VMData)guestOSNameToVmData[guestOsName];
-                            if (vd.firstTime)
+                            if (vd != null && vd.firstTime)
                             {
 
                                 VMNetworkData nvd = vd.NetworkData;
@@ -1621,6 +1634,7 @@ namespace MSVMConfigTool
                     }
                     else
                         dataRefreshed.Invoke(vmhd);
+                    roundDone = true;
                 }catch(NullReferenceException Ne)
                 {
                     updateStatus("Could not update the host : " + this.hostName);
@@ -1630,12 +1644,15 @@ namespace MSVMConfigTool
                 }
                 catch(Exception exc)
                 {
+                    updateStatus("Could not update the host : " + this.hostName);
                 }
                 //wait 5 minutes before querying the server for statistics
                 try
                 {
                     threadInWait = true;
-                    updateStatus("Successfully Connected to Host : " + this.hostName);
+                    // A failed round keeps its error message in view.
+                    if (roundDone)
+                        updateStatus("Successfully Connected to Host : " + this.hostName);
                     // Waits five minutes; Thread.Interrupt from another thread wakes it early to
                     // refresh immediately.
                     Thread.Sleep(300000);
@@ -1883,6 +1900,9 @@ namespace MSVMConfigTool
             {
                 updateStatus("GVHSD4198227 : "+e.Message);
             }
+            inParams.Dispose();
+            outParams.Dispose();
+            imageMgmtSvc.Dispose();
             return calculatedHardDiskFileValue;
         }
 

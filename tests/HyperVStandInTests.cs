@@ -48,6 +48,24 @@ namespace MSVMConfigTool.Tests
 			return vmhd.VmList.Cast<VMData>().Single(v => v.GuestOSName == name);
 		}
 
+		const string WebServerId = "3501C6B1-1FD2-4A14-B34B-032AEE141CBA", SqlServerId = "7C2E9A14-5B3D-4F60-8E21-0D9B4C6A1F37";
+
+		/// <summary>Renames the stand-in host's VM with this Name (its GUID), as a rename on the host does.</summary>
+		static void Rename(string name, string displayName)
+		{
+			const BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+			Type host = typeof(System.Management.ManagementScope).Assembly.GetType("System.Management.Host");
+			object instance = host.GetProperty("Instance", any).GetValue(null);
+			lock (host.GetField("Sync", any).GetValue(null))
+				foreach (object vm in (IEnumerable)host.GetField("Vms", any).GetValue(instance))
+				{
+					object cs = vm.GetType().GetField("Cs", any).GetValue(vm);
+					IDictionary props = (IDictionary)cs.GetType().GetField("Props", any).GetValue(cs);
+					if ((string)props["Name"] == name)
+						props["ElementName"] = displayName;
+				}
+		}
+
 		/// <summary>
 		/// MainForm connected to localhost as a saved host, shown until its worker filled the tree.
 		/// A timer notes and closes every message box, so no test waits on a modal window.
@@ -147,6 +165,17 @@ namespace MSVMConfigTool.Tests
 			Assert.Equal(2048, ((VMMemory)web.memoryData.MemoryList["WebServer"]).VirtualQuantity);
 			Assert.Equal("D:\\Hyper-V\\WebServer.vhd", web.HardDiskData.VmHardDiskLocation);
 			Assert.Equal(40UL << 30, web.HardDiskData.VmHardDiskSize);
+
+			// Two VMs may share a display name; each is still listed.
+			Rename(SqlServerId, "WebServer");
+			try
+			{
+				Assert.Equal(4, Round("localhost", out failure).VmList.Count);
+			}
+			finally
+			{
+				Rename(SqlServerId, "SqlServer");
+			}
 		}
 
 		[Fact]
@@ -177,11 +206,22 @@ namespace MSVMConfigTool.Tests
 				VMData vd = s.Select("TestClient");
 				Assert.Equal(32769, vd.PowerState);
 				Assert.Empty(vd.cpuData.CpuList);
-				s.Form.applyPowerToVM(2);
-				s.Until(() => s.Messages.Contains("Successfully modified power state"));
-				// The refresh that follows re-reads the host: the VM runs, with its processor.
-				s.Until(() => vd.cpuData.CpuList.Count == 1);
-				Assert.Equal(2, vd.PowerState);
+				bool refreshed = false;
+				((WorkerThread)s.Form.workerHash["localhost"]).dataRefreshed += delegate(VMHostDetails v) { refreshed = true; };
+				// Another VM renamed on the host meanwhile: its counters match no known display name.
+				Rename(WebServerId, "WebServer 2");
+				try
+				{
+					s.Form.applyPowerToVM(2);
+					s.Until(() => s.Messages.Contains("Successfully modified power state"));
+					// The refresh that follows re-reads the host: the VM runs, with its processor.
+					s.Until(() => vd.cpuData.CpuList.Count == 1 && refreshed);
+					Assert.Equal(2, vd.PowerState);
+				}
+				finally
+				{
+					Rename(WebServerId, "WebServer");
+				}
 			}
 		}
 
@@ -245,6 +285,7 @@ namespace MSVMConfigTool.Tests
 				Assert.Contains("Virtual Hard Disk was Expanded Successfully", s.Messages);
 				// The refresh after the change reads the disk's new size from the host.
 				s.Until(() => vd.HardDiskData.VmHardDiskSize == size + (5UL << 30));
+				Assert.Equal(size + (5UL << 30), vd.diskData.TotalDiskSpace);
 			}
 		}
 
