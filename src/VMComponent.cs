@@ -114,7 +114,7 @@ namespace MSVMConfigTool {
             ulong totalFreeSpace = vd.diskData.FreeDiskSpace;
             // Free space as a percentage of total. 25 GB free of 100 GB shows as 25 %.
             double percent = System.Convert.ToDouble(totalFreeSpace) * 100 / System.Convert.ToDouble(totalSpace);
-            numDisk.Text = String.Format("{0:0.##} %", percent) + " ( " + getDiskCounterForUnit(totalFreeSpace, getDiskUnit(totalFreeSpace)) 
+            numDisk.Text = String.Format("{0:0.##} %", percent) + " ( " + getDiskCounterForUnit(totalFreeSpace, getDiskUnit(totalFreeSpace)) + getDiskUnit(totalFreeSpace)
                 + " of " + getDiskCounterForUnit(totalSpace, getDiskUnit(totalSpace)) + getDiskUnit(totalSpace)+ " ) Usage";
             foreach (String key in diskList.Keys) {
                 VMDisk disk = (VMDisk)diskList[key];
@@ -178,8 +178,10 @@ namespace MSVMConfigTool {
                 double FPT = System.Convert.ToDouble(fpt);
                 Debug.WriteLine("CTR :: " + ctr + " ts2 : " + ts2 + " ts1 : " + ts1 + " Difference :: " + (ts2 - ts1)+ " fpt : "+fpt);
                 value = CTR / ((TS2 - TS1) / FPT);
-                // A zero counter over a zero interval gives NaN, which is shown as 0.
-                if (double.IsNaN(value)) {
+                // A zero counter over a zero interval gives NaN, any other counter an infinite
+                // rate, and a later timestamp below the earlier one a negative rate; each is shown
+                // as 0.
+                if (double.IsNaN(value) || double.IsInfinity(value) || value < 0) {
                     value = 0.00;
                 }
             } catch (Exception) {

@@ -78,6 +78,17 @@ namespace MSVMConfigTool.Tests
 		}
 
 		[Fact]
+		public void VmRateIsZeroWhenTimestampsDoNotAdvance()
+		{
+			using (VMComponent vm = new VMComponent())
+			{
+				Assert.Equal(2500UL, vm.getRateForPerformanceCounter(5000, 3000, 1000, 1000));
+				Assert.Equal(0UL, vm.getRateForPerformanceCounter(5000, 1000, 1000, 1000));
+				Assert.Equal(0UL, vm.getRateForPerformanceCounter(5000, 1000, 3000, 1000));
+			}
+		}
+
+		[Fact]
 		public void NetworkInterfaceGivesDeltaOfLastTwoCounters()
 		{
 			NetworkInterface nic = new NetworkInterface();
