@@ -206,7 +206,10 @@ namespace MSVMConfigTool
             path.AddLine(new System.Drawing.Point(topStartX, topStartY), new System.Drawing.Point(topEndX, topEndY));
             path.CloseFigure();
 
+            System.Drawing.Region oldRegion = this.Region;
             this.Region = new System.Drawing.Region(path);
+            if (oldRegion != null)
+                oldRegion.Dispose();
             path.Dispose();
         }
         public ConfigPanel()

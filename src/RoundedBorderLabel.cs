@@ -221,7 +221,10 @@ namespace MSVMConfigTool
 
             // A new Region is assigned on every background paint, so the clipped shape follows the
             // current size, flags and radii.
+            Region oldRegion = this.Region;
             this.Region = new Region(gpLabel);
+            if (oldRegion != null)
+                oldRegion.Dispose();
             using (SolidBrush backBrush = new SolidBrush(this.BackColor))
                 gp.FillPath(
                     backBrush,

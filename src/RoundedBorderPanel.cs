@@ -291,7 +291,10 @@ namespace MSVMConfigTool
             path.CloseFigure();
             // Assigning Region clips both painting and mouse hits to the path. It is rebuilt on
             // every paint, so corner or size changes take effect on the next repaint.
+            Region oldRegion = panel.Region;
             panel.Region = new System.Drawing.Region(path);
+            if (oldRegion != null)
+                oldRegion.Dispose();
             path.Dispose();
 
             if (gradientModeEnabled == true)
