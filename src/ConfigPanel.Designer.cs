@@ -206,10 +206,7 @@ namespace MSVMConfigTool
             path.AddLine(new System.Drawing.Point(topStartX, topStartY), new System.Drawing.Point(topEndX, topEndY));
             path.CloseFigure();
 
-            System.Drawing.Region oldRegion = this.Region;
-            this.Region = new System.Drawing.Region(path);
-            if (oldRegion != null)
-                oldRegion.Dispose();
+            RoundedBorderPanel.replaceRegion(this, path);
             path.Dispose();
         }
         public ConfigPanel()

@@ -330,10 +330,7 @@ namespace MSVMConfigTool
             pathFlat.CloseFigure();
             // The region clips the whole control and is rebuilt on every paint of panel1, so
             // corner changes only show after the next repaint.
-            Region oldRegion = this.Region;
-            this.Region = new Region(pathFlat);
-            if (oldRegion != null)
-                oldRegion.Dispose();
+            RoundedBorderPanel.replaceRegion(this, pathFlat);
             pathFlat.Dispose();
         }
 

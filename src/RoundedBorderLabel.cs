@@ -221,10 +221,7 @@ namespace MSVMConfigTool
 
             // A new Region is assigned on every background paint, so the clipped shape follows the
             // current size, flags and radii.
-            Region oldRegion = this.Region;
-            this.Region = new Region(gpLabel);
-            if (oldRegion != null)
-                oldRegion.Dispose();
+            RoundedBorderPanel.replaceRegion(this, gpLabel);
             using (SolidBrush backBrush = new SolidBrush(this.BackColor))
                 gp.FillPath(
                     backBrush,

@@ -192,6 +192,18 @@ namespace MSVMConfigTool
         }
 
         /// <summary>
+        /// Clips control to path and disposes the region this replaces, which the framework
+        /// leaves to the caller under Mono. Used by every control that reshapes itself in paint.
+        /// </summary>
+        internal static void replaceRegion(Control control, GraphicsPath path)
+        {
+            Region oldRegion = control.Region;
+            control.Region = new Region(path);
+            if (oldRegion != null)
+                oldRegion.Dispose();
+        }
+
+        /// <summary>
         /// Clips panel to the rounded outline and paints the optional gradient; shared with
         /// RoundedBorderTableLayoutPanel.
         /// </summary>
@@ -291,10 +303,7 @@ namespace MSVMConfigTool
             path.CloseFigure();
             // Assigning Region clips both painting and mouse hits to the path. It is rebuilt on
             // every paint, so corner or size changes take effect on the next repaint.
-            Region oldRegion = panel.Region;
-            panel.Region = new System.Drawing.Region(path);
-            if (oldRegion != null)
-                oldRegion.Dispose();
+            replaceRegion(panel, path);
             path.Dispose();
 
             if (gradientModeEnabled == true)

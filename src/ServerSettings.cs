@@ -408,10 +408,7 @@ namespace MSVMConfigTool
             gp.AddLine(new Point(angle, 0), new Point(this.Width - angle, 0));
             gp.CloseFigure();
 
-            Region oldRegion = this.Region;
-            this.Region = new System.Drawing.Region(gp);
-            if (oldRegion != null)
-                oldRegion.Dispose();
+            RoundedBorderPanel.replaceRegion(this, gp);
             gp.Dispose();
             p.Dispose();
 

@@ -189,10 +189,7 @@ namespace MSVMConfigTool
 
             // Setting Region clips the control to the outline, so the cut-off corners are neither
             // drawn nor clickable.
-            Region oldRegion = this.Region;
-            this.Region = new Region(path);
-            if (oldRegion != null)
-                oldRegion.Dispose();
+            RoundedBorderPanel.replaceRegion(this, path);
             path.Dispose();
             p.Dispose();
         }
