@@ -463,7 +463,7 @@ namespace MSVMConfigTool
                     }
 
                     /************************************************************************
-                    * Retrieve host level CPU details, we use Win_32processor to retrieve the 
+                    * Retrieve host level CPU details, we use Win32_Processor to retrieve the 
                     * host details 
                     * REF. : MSDN https://goo.gl/IubEfA  Type: Win32_Processor
                     ************************************************************************/
@@ -961,7 +961,7 @@ namespace MSVMConfigTool
                      {
                      /********************************************************************************
                      * Retrieve all the required details for virtual machines using the 
-                     * Msvm_Computer_System provider
+                     * Msvm_ComputerSystem provider
                      * Requirement ref. Ref: MSVMHostConfigToolRequirementDoc SI003-4-3-2
                      *  Guest OS details :
                      *  a. Name
