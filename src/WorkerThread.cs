@@ -456,10 +456,10 @@ namespace MSVMConfigTool
                     else
                     {
 
-                        hostCpu = (HostCpuData)vmhd.HostCpu;
-                        diskData = (HostDiskData)vmhd.HostDisk;
-                        memoryData = (HostMemoryData)vmhd.HostMemory;
-                        networkData = (HostNetworkData)vmhd.HostNetwork;
+                        hostCpu = vmhd.HostCpu;
+                        diskData = vmhd.HostDisk;
+                        memoryData = vmhd.HostMemory;
+                        networkData = vmhd.HostNetwork;
                     }
 
                     /************************************************************************
@@ -1229,7 +1229,7 @@ namespace MSVMConfigTool
                             }
                             // The VM pass zeroes TotalDiskSpace of a known VM, so this sums the
                             // VM's logical disks of this round.
-                            vd.diskData.TotalDiskSpace += (UInt64)(numOfBlocks * blockSize);
+                            vd.diskData.TotalDiskSpace += numOfBlocks * blockSize;
 
                         }
                     }
