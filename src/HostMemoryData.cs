@@ -41,7 +41,7 @@ namespace MSVMConfigTool
             // 8,589,934,592 and free 4,194,304 give freebyte 4,294,967,296 and a result of 50.00.
             // freebyte must not exceed totalSize, because the ulong subtraction would wrap around.
             // A totalSize of 0 gives NaN from the double division.
-            usage = (double)((totalSize - freebyte) * 100.0 / totalSize);
+            usage = (totalSize - freebyte) * 100.0 / totalSize;
             // The value is rounded to two decimals, so the free percentage from getFreePercentage
             // is also limited to two decimals.
             usage = Math.Round(usage, 2);
