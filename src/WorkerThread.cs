@@ -1696,7 +1696,7 @@ namespace MSVMConfigTool
                 ManagementBaseObject outParams = imageMgmtSvc.InvokeMethod("GetVirtualHardDiskState", inParams, null);
                 // A return of 4096 means an asynchronous job was started; no size is read in that
                 // case.
-                if ((UInt32)outParams["ReturnValue"] == 4096)
+                if ((UInt32)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     if (Utility.JobCompleted(outParams, scope))
                     {
@@ -1707,7 +1707,7 @@ namespace MSVMConfigTool
                         Console.WriteLine("GetVirtualHardDiskState was not successful.");
                     }
                 }
-                else if ((UInt32)outParams["ReturnValue"] == 0)
+                else if ((UInt32)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     /* If the GetHardDiskState method does not create a job object, then 
                      * the method call has returned some information about the virtual 
@@ -1757,7 +1757,7 @@ namespace MSVMConfigTool
                 if (outParams != null)
                 {
                     UInt64 calculatedHardDiskFileValue = 0;
-                    if ((UInt32)outParams["ReturnValue"] == 0)
+                    if ((UInt32)outParams["ReturnValue"] == ReturnCode.Completed)
                     {
                         String infoField = outParams["Info"].ToString();
                         Debug.WriteLine(infoField);
@@ -1841,7 +1841,7 @@ namespace MSVMConfigTool
             try
             {
 
-                if ((UInt32)outParams["ReturnValue"] == 4096)
+                if ((UInt32)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     if (Utility.JobCompleted(outParams, scope))
                     {
@@ -1852,7 +1852,7 @@ namespace MSVMConfigTool
                         Console.WriteLine("GetVirtualHardDiskSettingData was not successful.");
                     }
                 }
-                else if ((UInt32)outParams["ReturnValue"] == 0)
+                else if ((UInt32)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     String settingDataField = outParams["SettingData"].ToString();
                     Debug.WriteLine(settingDataField);
