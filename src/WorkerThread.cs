@@ -308,12 +308,9 @@ namespace MSVMConfigTool
                 
                 ManagementObjectSearcher s = new ManagementObjectSearcher(scope, q);
                 
-                ManagementObject m1 = null;
-                
                 foreach (ManagementObject mo in s.Get())
                 {
-                    m1 = mo;
-                    PropertyDataCollection props = m1.Properties;
+                    PropertyDataCollection props = mo.Properties;
                     Console.WriteLine("VirtualQuantity :: " + props["VirtualQuantity"].Value.ToString());
                     // The last processor setting returned sets the count.
                     vd.cpuData.processorCount = Convert.ToInt32(props["VirtualQuantity"].Value.ToString());
@@ -1363,8 +1360,7 @@ namespace MSVMConfigTool
                         {
                             PropertyDataCollection pc = m.Properties;
                             String vmGuestOSNameString = pc["Name"].Value.ToString();
-                            String guestOsName = vmGuestOSNameString;
-                            VMData vd = (VMData)tableNameToVmData[guestOsName];
+                            VMData vd = (VMData)tableNameToVmData[vmGuestOSNameString];
 
                             // Memory data is created here when absent, and the per-VM entry is
                             // keyed by the display name so the counter lookups below can find it.
