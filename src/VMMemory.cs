@@ -135,8 +135,7 @@ namespace MSVMConfigTool
         {
             get
             {
-                String units = "";
-                return units;
+                return "";
             }
         }
     }
