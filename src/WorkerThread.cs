@@ -1005,10 +1005,10 @@ namespace MSVMConfigTool
                         }
 
                         //get the enabled state
-                        int j = Convert.ToInt32(pc["EnabledState"].Value.ToString());
-                        vd.PowerState = j;
+                        int enabledState = Convert.ToInt32(pc["EnabledState"].Value.ToString());
+                        vd.PowerState = enabledState;
                         vd.VmRef = m;
-                        if (j == 2)
+                        if (enabledState == 2)
                         {
                             //the vm is powered ON
                             vd.PowerOn = true;
@@ -1095,13 +1095,13 @@ namespace MSVMConfigTool
                     {
                             CPUCore core = null;
                             PropertyDataCollection pc = m.Properties;
-                            String vmGuestOsName = pc["SystemName"].Value.ToString();
+                            String vmName = pc["SystemName"].Value.ToString();
                             String vCPUId = pc["ElementName"].Value.ToString();
                             if ("Processor".Equals(vCPUId, StringComparison.OrdinalIgnoreCase))
                             {
                                 // SystemName holds the VM Name (its key), so this looks up
                                 // tableNameToVmData rather than the display-name table.
-                                VMData vd = (VMData)tableNameToVmData[vmGuestOsName];
+                                VMData vd = (VMData)tableNameToVmData[vmName];
                                 string vCPU = pc["DeviceID"].Value.ToString();
                                 string perCPU = pc["LoadPercentage"].Value.ToString();
                                 if (vd.firstTime)
@@ -1109,7 +1109,7 @@ namespace MSVMConfigTool
                                     //create a new core
                                     core = new CPUCore();
                                     core.DeviceID = vCPU;
-                                    core.Name = vmGuestOsName;
+                                    core.Name = vmName;
                                     // The core is keyed by core.LogicalID, while the lookup below
                                     // rebuilds the key with getLogicalID from DeviceID; both must
                                     // yield the same text, the part after the first backslash.
@@ -1161,16 +1161,16 @@ namespace MSVMConfigTool
                                 // The +6 skips the six characters of ":Hv VP", so "vm1:Hv VP 3"
                                 // yields "3" after Trim; that string must match the LogicalID keys
                                 // stored in cpuData.CpuList or the sample is silently dropped.
-                                string timeLine = vmCpuId.Substring(vmCpuId.IndexOf(":Hv VP") + 6).Trim();
+                                string logicalID = vmCpuId.Substring(vmCpuId.IndexOf(":Hv VP") + 6).Trim();
 
 
                                 VMData vd = (VMData)guestOSNameToVmData[guestOsName];
                                 try
                                 {
                                     VMCpuData cpuObject = vd.cpuData;
-                                    if (cpuObject.CpuList.ContainsKey(timeLine))
+                                    if (cpuObject.CpuList.ContainsKey(logicalID))
                                     {
-                                        CPUCore core = (CPUCore)cpuObject.CpuList[timeLine];
+                                        CPUCore core = (CPUCore)cpuObject.CpuList[logicalID];
                                         UInt64 guestRunTime = Convert.ToUInt64(pc["PercentGuestRunTime"].Value.ToString());
                                         UInt64 hvRunTime = Convert.ToUInt64(pc["PercentHypervisorRunTime"].Value.ToString());
                                         // The third argument is the sum of guest and hypervisor
@@ -1216,8 +1216,8 @@ namespace MSVMConfigTool
                         {
                             PropertyDataCollection pc = m.Properties;
                             string deviceID = pc["DeviceID"].Value.ToString();
-                            string vmGuestOsName = pc["SystemName"].Value.ToString();
-                            VMData vd = (VMData)tableNameToVmData[vmGuestOsName];
+                            string vmName = pc["SystemName"].Value.ToString();
+                            VMData vd = (VMData)tableNameToVmData[vmName];
                             UInt64 numOfBlocks = Convert.ToUInt64(pc["NumberOfBlocks"].Value.ToString());
                             UInt64 blockSize = Convert.ToUInt64(pc["BlockSize"].Value.ToString());
                             if (vd.diskData == null)
@@ -1279,7 +1279,7 @@ namespace MSVMConfigTool
                                 // and the cast of a missing key yields null.
                                 dObject = (VMDisk)vd.diskData.DiskList[DiskName];
 
-                                UInt64 windows = Convert.ToUInt64(pc["Timestamp_PerfTime"].Value.ToString());
+                                UInt64 timestampPerfTime = Convert.ToUInt64(pc["Timestamp_PerfTime"].Value.ToString());
                                 dObject.timestamp_PerfTime1 = dObject.timestamp_PerfTime2;
                                 dObject.timestamp_PerfTime2 = Convert.ToUInt64(pc["Timestamp_Sys100NS"].Value.ToString());
                                 Debug.WriteLine("Disk " + guestOsName + " :: " + DiskName + " Timestamp 2 :: " + dObject.timestamp_PerfTime2);
@@ -1359,8 +1359,8 @@ namespace MSVMConfigTool
                         foreach (ManagementObject m in searHS.Get())
                         {
                             PropertyDataCollection pc = m.Properties;
-                            String vmGuestOSNameString = pc["Name"].Value.ToString();
-                            VMData vd = (VMData)tableNameToVmData[vmGuestOSNameString];
+                            String vmName = pc["Name"].Value.ToString();
+                            VMData vd = (VMData)tableNameToVmData[vmName];
 
                             // Memory data is created here when absent, and the per-VM entry is
                             // keyed by the display name so the counter lookups below can find it.
@@ -1566,13 +1566,13 @@ namespace MSVMConfigTool
                             // entries are processed.
                             if (!tableNameToVmData[name].GetType().IsInstanceOfType(new VMData()))
                                 continue;
-                            VMData m = (VMData)tableNameToVmData[name];
+                            VMData vd = (VMData)tableNameToVmData[name];
 
                             if (osNameFlag.IndexOf("2008") != -1 || (osNameFlag.IndexOf("2012") != -1 && osNameFlag.IndexOf("2012 R2") == -1))
                             {
                                 // InstanceID is matched by prefix with LIKE, so every resource
                                 // setting of this VM that is a virtual hard disk is found.
-                                q = new ObjectQuery("select * from cim_resourceallocationsettingdata where InstanceID LIKE 'Microsoft:" + m.Name
+                                q = new ObjectQuery("select * from cim_resourceallocationsettingdata where InstanceID LIKE 'Microsoft:" + vd.Name
                                             + "%' AND resourceType = 21 " +
         "AND resourceSubType = 'Microsoft Virtual Hard Disk'");
                                 searHS = new ManagementObjectSearcher(virtualScope, q);
@@ -1583,7 +1583,7 @@ namespace MSVMConfigTool
                                     string[] data = (string[])pc["Connection"].Value;
                                     foreach (string obj in data)
                                     {
-                                        GetVirtualHardDiskInfo(obj, virtualScope, m);
+                                        GetVirtualHardDiskInfo(obj, virtualScope, vd);
                                         Debug.WriteLine("");
                                     Console.WriteLine(obj);
                                     }
@@ -1591,7 +1591,7 @@ namespace MSVMConfigTool
                             }
                             else
                             {
-                                q = new ObjectQuery("select * from msvm_storageallocationsettingdata where InstanceID LIKE 'Microsoft:" + m.Name
+                                q = new ObjectQuery("select * from msvm_storageallocationsettingdata where InstanceID LIKE 'Microsoft:" + vd.Name
                                     + "%' AND Caption = 'Hard Disk Image'");
                                 searHS = new ManagementObjectSearcher(virtualScope12R2, q);
                                 foreach (ManagementObject m2 in searHS.Get())
@@ -1603,9 +1603,9 @@ namespace MSVMConfigTool
                                     {
                                         try
                                         {
-                                            GetVirtualHardDiskSettingData(obj, virtualScope12R2, m);
+                                            GetVirtualHardDiskSettingData(obj, virtualScope12R2, vd);
                                             Debug.WriteLine("Size === ");
-                                            GetVirtualHardDiskState(obj, virtualScope12R2, m);
+                                            GetVirtualHardDiskState(obj, virtualScope12R2, vd);
                                             Console.WriteLine(obj);
                                         }
                                         catch (Exception e)
