@@ -308,12 +308,9 @@ namespace MSVMConfigTool
                 
                 ManagementObjectSearcher s = new ManagementObjectSearcher(scope, q);
                 
-                ManagementObject m1 = null;
-                
                 foreach (ManagementObject mo in s.Get())
                 {
-                    m1 = mo;
-                    PropertyDataCollection props = m1.Properties;
+                    PropertyDataCollection props = mo.Properties;
                     Console.WriteLine("VirtualQuantity :: " + props["VirtualQuantity"].Value.ToString());
                     // The last processor setting returned sets the count.
                     vd.cpuData.processorCount = Convert.ToInt32(props["VirtualQuantity"].Value.ToString());
@@ -456,14 +453,14 @@ namespace MSVMConfigTool
                     else
                     {
 
-                        hostCpu = (HostCpuData)vmhd.HostCpu;
-                        diskData = (HostDiskData)vmhd.HostDisk;
-                        memoryData = (HostMemoryData)vmhd.HostMemory;
-                        networkData = (HostNetworkData)vmhd.HostNetwork;
+                        hostCpu = vmhd.HostCpu;
+                        diskData = vmhd.HostDisk;
+                        memoryData = vmhd.HostMemory;
+                        networkData = vmhd.HostNetwork;
                     }
 
                     /************************************************************************
-                    * Retrieve host level CPU details, we use Win_32processor to retrieve the 
+                    * Retrieve host level CPU details, we use Win32_Processor to retrieve the 
                     * host details 
                     * REF. : MSDN https://goo.gl/IubEfA  Type: Win32_Processor
                     ************************************************************************/
@@ -961,7 +958,7 @@ namespace MSVMConfigTool
                      {
                      /********************************************************************************
                      * Retrieve all the required details for virtual machines using the 
-                     * Msvm_Computer_System provider
+                     * Msvm_ComputerSystem provider
                      * Requirement ref. Ref: MSVMHostConfigToolRequirementDoc SI003-4-3-2
                      *  Guest OS details :
                      *  a. Name
@@ -1008,10 +1005,10 @@ namespace MSVMConfigTool
                         }
 
                         //get the enabled state
-                        int j = Convert.ToInt32(pc["EnabledState"].Value.ToString());
-                        vd.PowerState = j;
+                        int enabledState = Convert.ToInt32(pc["EnabledState"].Value.ToString());
+                        vd.PowerState = enabledState;
                         vd.VmRef = m;
-                        if (j == 2)
+                        if (enabledState == 2)
                         {
                             //the vm is powered ON
                             vd.PowerOn = true;
@@ -1098,13 +1095,13 @@ namespace MSVMConfigTool
                     {
                             CPUCore core = null;
                             PropertyDataCollection pc = m.Properties;
-                            String vmGuestOsName = pc["SystemName"].Value.ToString();
+                            String vmName = pc["SystemName"].Value.ToString();
                             String vCPUId = pc["ElementName"].Value.ToString();
                             if ("Processor".Equals(vCPUId, StringComparison.OrdinalIgnoreCase))
                             {
                                 // SystemName holds the VM Name (its key), so this looks up
                                 // tableNameToVmData rather than the display-name table.
-                                VMData vd = (VMData)tableNameToVmData[vmGuestOsName];
+                                VMData vd = (VMData)tableNameToVmData[vmName];
                                 string vCPU = pc["DeviceID"].Value.ToString();
                                 string perCPU = pc["LoadPercentage"].Value.ToString();
                                 if (vd.firstTime)
@@ -1112,7 +1109,7 @@ namespace MSVMConfigTool
                                     //create a new core
                                     core = new CPUCore();
                                     core.DeviceID = vCPU;
-                                    core.Name = vmGuestOsName;
+                                    core.Name = vmName;
                                     // The core is keyed by core.LogicalID, while the lookup below
                                     // rebuilds the key with getLogicalID from DeviceID; both must
                                     // yield the same text, the part after the first backslash.
@@ -1164,16 +1161,16 @@ namespace MSVMConfigTool
                                 // The +6 skips the six characters of ":Hv VP", so "vm1:Hv VP 3"
                                 // yields "3" after Trim; that string must match the LogicalID keys
                                 // stored in cpuData.CpuList or the sample is silently dropped.
-                                string timeLine = vmCpuId.Substring(vmCpuId.IndexOf(":Hv VP") + 6).Trim();
+                                string logicalID = vmCpuId.Substring(vmCpuId.IndexOf(":Hv VP") + 6).Trim();
 
 
                                 VMData vd = (VMData)guestOSNameToVmData[guestOsName];
                                 try
                                 {
                                     VMCpuData cpuObject = vd.cpuData;
-                                    if (cpuObject.CpuList.ContainsKey(timeLine))
+                                    if (cpuObject.CpuList.ContainsKey(logicalID))
                                     {
-                                        CPUCore core = (CPUCore)cpuObject.CpuList[timeLine];
+                                        CPUCore core = (CPUCore)cpuObject.CpuList[logicalID];
                                         UInt64 guestRunTime = Convert.ToUInt64(pc["PercentGuestRunTime"].Value.ToString());
                                         UInt64 hvRunTime = Convert.ToUInt64(pc["PercentHypervisorRunTime"].Value.ToString());
                                         // The third argument is the sum of guest and hypervisor
@@ -1219,8 +1216,8 @@ namespace MSVMConfigTool
                         {
                             PropertyDataCollection pc = m.Properties;
                             string deviceID = pc["DeviceID"].Value.ToString();
-                            string vmGuestOsName = pc["SystemName"].Value.ToString();
-                            VMData vd = (VMData)tableNameToVmData[vmGuestOsName];
+                            string vmName = pc["SystemName"].Value.ToString();
+                            VMData vd = (VMData)tableNameToVmData[vmName];
                             UInt64 numOfBlocks = Convert.ToUInt64(pc["NumberOfBlocks"].Value.ToString());
                             UInt64 blockSize = Convert.ToUInt64(pc["BlockSize"].Value.ToString());
                             if (vd.diskData == null)
@@ -1229,7 +1226,7 @@ namespace MSVMConfigTool
                             }
                             // The VM pass zeroes TotalDiskSpace of a known VM, so this sums the
                             // VM's logical disks of this round.
-                            vd.diskData.TotalDiskSpace += (UInt64)(numOfBlocks * blockSize);
+                            vd.diskData.TotalDiskSpace += numOfBlocks * blockSize;
 
                         }
                     }
@@ -1282,7 +1279,7 @@ namespace MSVMConfigTool
                                 // and the cast of a missing key yields null.
                                 dObject = (VMDisk)vd.diskData.DiskList[DiskName];
 
-                                UInt64 windows = Convert.ToUInt64(pc["Timestamp_PerfTime"].Value.ToString());
+                                UInt64 timestampPerfTime = Convert.ToUInt64(pc["Timestamp_PerfTime"].Value.ToString());
                                 dObject.timestamp_PerfTime1 = dObject.timestamp_PerfTime2;
                                 dObject.timestamp_PerfTime2 = Convert.ToUInt64(pc["Timestamp_Sys100NS"].Value.ToString());
                                 Debug.WriteLine("Disk " + guestOsName + " :: " + DiskName + " Timestamp 2 :: " + dObject.timestamp_PerfTime2);
@@ -1362,9 +1359,8 @@ namespace MSVMConfigTool
                         foreach (ManagementObject m in searHS.Get())
                         {
                             PropertyDataCollection pc = m.Properties;
-                            String vmGuestOSNameString = pc["Name"].Value.ToString();
-                            String guestOsName = vmGuestOSNameString;
-                            VMData vd = (VMData)tableNameToVmData[guestOsName];
+                            String vmName = pc["Name"].Value.ToString();
+                            VMData vd = (VMData)tableNameToVmData[vmName];
 
                             // Memory data is created here when absent, and the per-VM entry is
                             // keyed by the display name so the counter lookups below can find it.
@@ -1570,13 +1566,13 @@ namespace MSVMConfigTool
                             // entries are processed.
                             if (!tableNameToVmData[name].GetType().IsInstanceOfType(new VMData()))
                                 continue;
-                            VMData m = (VMData)tableNameToVmData[name];
+                            VMData vd = (VMData)tableNameToVmData[name];
 
                             if (osNameFlag.IndexOf("2008") != -1 || (osNameFlag.IndexOf("2012") != -1 && osNameFlag.IndexOf("2012 R2") == -1))
                             {
                                 // InstanceID is matched by prefix with LIKE, so every resource
                                 // setting of this VM that is a virtual hard disk is found.
-                                q = new ObjectQuery("select * from cim_resourceallocationsettingdata where InstanceID LIKE 'Microsoft:" + m.Name
+                                q = new ObjectQuery("select * from cim_resourceallocationsettingdata where InstanceID LIKE 'Microsoft:" + vd.Name
                                             + "%' AND resourceType = 21 " +
         "AND resourceSubType = 'Microsoft Virtual Hard Disk'");
                                 searHS = new ManagementObjectSearcher(virtualScope, q);
@@ -1587,7 +1583,7 @@ namespace MSVMConfigTool
                                     string[] data = (string[])pc["Connection"].Value;
                                     foreach (string obj in data)
                                     {
-                                        GetVirtualHardDiskInfo(obj, virtualScope, m);
+                                        GetVirtualHardDiskInfo(obj, virtualScope, vd);
                                         Debug.WriteLine("");
                                     Console.WriteLine(obj);
                                     }
@@ -1595,7 +1591,7 @@ namespace MSVMConfigTool
                             }
                             else
                             {
-                                q = new ObjectQuery("select * from msvm_storageallocationsettingdata where InstanceID LIKE 'Microsoft:" + m.Name
+                                q = new ObjectQuery("select * from msvm_storageallocationsettingdata where InstanceID LIKE 'Microsoft:" + vd.Name
                                     + "%' AND Caption = 'Hard Disk Image'");
                                 searHS = new ManagementObjectSearcher(virtualScope12R2, q);
                                 foreach (ManagementObject m2 in searHS.Get())
@@ -1607,9 +1603,9 @@ namespace MSVMConfigTool
                                     {
                                         try
                                         {
-                                            GetVirtualHardDiskSettingData(obj, virtualScope12R2, m);
+                                            GetVirtualHardDiskSettingData(obj, virtualScope12R2, vd);
                                             Debug.WriteLine("Size === ");
-                                            GetVirtualHardDiskState(obj, virtualScope12R2, m);
+                                            GetVirtualHardDiskState(obj, virtualScope12R2, vd);
                                             Console.WriteLine(obj);
                                         }
                                         catch (Exception e)
@@ -1696,7 +1692,7 @@ namespace MSVMConfigTool
                 ManagementBaseObject outParams = imageMgmtSvc.InvokeMethod("GetVirtualHardDiskState", inParams, null);
                 // A return of 4096 means an asynchronous job was started; no size is read in that
                 // case.
-                if ((UInt32)outParams["ReturnValue"] == 4096)
+                if ((UInt32)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     if (Utility.JobCompleted(outParams, scope))
                     {
@@ -1707,7 +1703,7 @@ namespace MSVMConfigTool
                         Console.WriteLine("GetVirtualHardDiskState was not successful.");
                     }
                 }
-                else if ((UInt32)outParams["ReturnValue"] == 0)
+                else if ((UInt32)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     /* If the GetHardDiskState method does not create a job object, then 
                      * the method call has returned some information about the virtual 
@@ -1757,7 +1753,7 @@ namespace MSVMConfigTool
                 if (outParams != null)
                 {
                     UInt64 calculatedHardDiskFileValue = 0;
-                    if ((UInt32)outParams["ReturnValue"] == 0)
+                    if ((UInt32)outParams["ReturnValue"] == ReturnCode.Completed)
                     {
                         String infoField = outParams["Info"].ToString();
                         Debug.WriteLine(infoField);
@@ -1841,7 +1837,7 @@ namespace MSVMConfigTool
             try
             {
 
-                if ((UInt32)outParams["ReturnValue"] == 4096)
+                if ((UInt32)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     if (Utility.JobCompleted(outParams, scope))
                     {
@@ -1852,7 +1848,7 @@ namespace MSVMConfigTool
                         Console.WriteLine("GetVirtualHardDiskSettingData was not successful.");
                     }
                 }
-                else if ((UInt32)outParams["ReturnValue"] == 0)
+                else if ((UInt32)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     String settingDataField = outParams["SettingData"].ToString();
                     Debug.WriteLine(settingDataField);
