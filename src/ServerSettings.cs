@@ -394,18 +394,18 @@ namespace MSVMConfigTool
             Graphics g = e.Graphics;
             Pen p = new Pen(Color.Black);
 
-            int angle = 10;
+            int arcSize = 10;
             GraphicsPath gp = new GraphicsPath();
             // Builds a rounded outline with 10-pixel corner arcs and clips the form to it; the
             // region is rebuilt on every paint so it follows the current size.
-            gp.AddArc(new Rectangle(0, 0, angle, angle), -90, -90);
-            gp.AddLine(new Point(0, angle), new Point(0, this.Height - angle));
-            gp.AddArc(new Rectangle(0, this.Height - angle, angle, angle), 180, -90);
-            gp.AddLine(new Point(angle, this.Height), new Point(this.Width - angle, this.Height));
-            gp.AddArc(new Rectangle(this.Width - angle, this.Height - angle, angle, angle), -270, -90);
-            gp.AddLine(new Point(this.Width, this.Height - angle), new Point(this.Width, angle));
-            gp.AddArc(this.Width - angle, 0, angle, angle, 0, -90);
-            gp.AddLine(new Point(angle, 0), new Point(this.Width - angle, 0));
+            gp.AddArc(new Rectangle(0, 0, arcSize, arcSize), -90, -90);
+            gp.AddLine(new Point(0, arcSize), new Point(0, this.Height - arcSize));
+            gp.AddArc(new Rectangle(0, this.Height - arcSize, arcSize, arcSize), 180, -90);
+            gp.AddLine(new Point(arcSize, this.Height), new Point(this.Width - arcSize, this.Height));
+            gp.AddArc(new Rectangle(this.Width - arcSize, this.Height - arcSize, arcSize, arcSize), -270, -90);
+            gp.AddLine(new Point(this.Width, this.Height - arcSize), new Point(this.Width, arcSize));
+            gp.AddArc(this.Width - arcSize, 0, arcSize, arcSize, 0, -90);
+            gp.AddLine(new Point(arcSize, 0), new Point(this.Width - arcSize, 0));
             gp.CloseFigure();
 
             RoundedBorderPanel.replaceRegion(this, gp);
@@ -567,8 +567,8 @@ namespace MSVMConfigTool
 
                 // TPM_RETURNCMD: the chosen command ID is returned instead of being sent as
                 // WM_COMMAND; 0 means the menu was dismissed, which no case below matches.
-                UInt32 windowStyle = 0x0100;
-                int selection = TrackPopupMenu(hmenu, windowStyle, this.Left + e.X, this.Top + e.Y, 0, this.Handle, IntPtr.Zero);
+                UInt32 TPM_RETURNCMD = 0x0100;
+                int selection = TrackPopupMenu(hmenu, TPM_RETURNCMD, this.Left + e.X, this.Top + e.Y, 0, this.Handle, IntPtr.Zero);
                 selection = (selection) & 0xffff;
                 PostMessage(this.Handle, selection, IntPtr.Zero, IntPtr.Zero);
                 // SC_CLOSE cancels and closes, SC_MAXIMIZE and SC_RESTORE both force Normal,
@@ -619,10 +619,10 @@ namespace MSVMConfigTool
             if (vmhArr == null || vmhArr.Count == 0)
                 return;
             int i = 1;
-            foreach (DictionaryEntry xz in vmhArr)
+            foreach (DictionaryEntry vmhPair in vmhArr)
             {
-                string key = xz.Key.ToString();
-                VMHostDetails v = (VMHostDetails)xz.Value;
+                string key = vmhPair.Key.ToString();
+                VMHostDetails v = (VMHostDetails)vmhPair.Value;
 
                 if (i == 1)
                 {
