@@ -761,7 +761,7 @@ namespace MSVMConfigTool
             // 
             this.SettingsLabel.AutoSize = true;
             this.SettingsLabel.BackColor = System.Drawing.Color.Transparent;
-            this.SettingsLabel.Font = new System.Drawing.Font("Tahoma", 11.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.SettingsLabel.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.SettingsLabel.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.SettingsLabel.Location = new System.Drawing.Point(28, 6);
             this.SettingsLabel.Name = "SettingsLabel";
@@ -1003,7 +1003,7 @@ namespace MSVMConfigTool
             this.cpuThreshold.Controls.Add(this.cpuLabel1);
             this.cpuThreshold.Controls.Add(this.refreshLabel1);
             this.cpuThreshold.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.cpuThreshold.Font = new System.Drawing.Font("Tahoma", 8.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cpuThreshold.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cpuThreshold.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.cpuThreshold.Location = new System.Drawing.Point(3, 191);
             this.cpuThreshold.Name = "cpuThreshold";
