@@ -390,21 +390,21 @@ namespace MSVMConfigTool
             catch (Exception e)
             {
                 Debug.WriteLine(":"+e.Message+":");
-                string ms = e.Message;
+                string message = e.Message;
                 // Matching is by substring of the exception text. If neither phrase matches, the
                 // raw message is shown. If both match, the access-denied text wins because it is
                 // checked later.
                 if (e.Message.Contains("Invalid namespace"))
                 {
-                    ms = "Hyper V may not be enabled for the Host.";
+                    message = "Hyper V may not be enabled for the Host.";
                     updateStatus("Hyper V may not be enabled for the Host : "+host);
                 }
                 if (e.Message.Contains("Access is denied"))
                 {
-                    ms = "Access Denied. Invalid UserName or Password";
+                    message = "Access Denied. Invalid UserName or Password";
                     updateStatus("Access is Denied : " + host);
                 }
-                MessageWindow.getInstance().ShowMessage(ms);
+                MessageWindow.getInstance().ShowMessage(message);
                 this.Invalidate(true);
                 return false;
             }
