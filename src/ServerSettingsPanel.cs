@@ -434,9 +434,8 @@ namespace MSVMConfigTool
         /// </summary>
         public int getRefreshInterval()
         {
-            int rVal = 5;
             if (refreshTextBox.TextBoxText.Trim().Equals(""))
-                return rVal;
+                return 5;
             return Convert.ToInt32(refreshTextBox.TextBoxText.Trim());
         }
         /// <summary>
