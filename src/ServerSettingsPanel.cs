@@ -569,11 +569,11 @@ namespace MSVMConfigTool
             // 
             // cancelButton
             // 
-            this.cancelButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(30)))), ((int)(((byte)(110)))), ((int)(((byte)(159)))));
+            this.cancelButton.BackColor = System.Drawing.Color.FromArgb(30, 110, 159);
             this.cancelButton.Cursor = System.Windows.Forms.Cursors.Default;
-            this.cancelButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(82)))), ((int)(((byte)(189)))), ((int)(((byte)(235)))));
-            this.cancelButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(88)))), ((int)(((byte)(122)))));
-            this.cancelButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(10)))), ((int)(((byte)(110)))), ((int)(((byte)(159)))));
+            this.cancelButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(82, 189, 235);
+            this.cancelButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(0, 88, 122);
+            this.cancelButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(10, 110, 159);
             this.cancelButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cancelButton.ForeColor = System.Drawing.Color.LightGray;
             this.cancelButton.Location = new System.Drawing.Point(207, 412);
@@ -586,10 +586,10 @@ namespace MSVMConfigTool
             // 
             // connectButton
             // 
-            this.connectButton.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(30)))), ((int)(((byte)(110)))), ((int)(((byte)(159)))));
-            this.connectButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(82)))), ((int)(((byte)(189)))), ((int)(((byte)(235)))));
-            this.connectButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(88)))), ((int)(((byte)(122)))));
-            this.connectButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(10)))), ((int)(((byte)(110)))), ((int)(((byte)(159)))));
+            this.connectButton.BackColor = System.Drawing.Color.FromArgb(30, 110, 159);
+            this.connectButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(82, 189, 235);
+            this.connectButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(0, 88, 122);
+            this.connectButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(10, 110, 159);
             this.connectButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.connectButton.ForeColor = System.Drawing.Color.LightGray;
             this.connectButton.Location = new System.Drawing.Point(94, 412);
@@ -605,7 +605,7 @@ namespace MSVMConfigTool
             this.SettingsLabel.AutoSize = true;
             this.SettingsLabel.BackColor = System.Drawing.Color.Transparent;
             this.SettingsLabel.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.SettingsLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.SettingsLabel.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.SettingsLabel.Location = new System.Drawing.Point(18, 7);
             this.SettingsLabel.Name = "SettingsLabel";
             this.SettingsLabel.Size = new System.Drawing.Size(66, 20);
@@ -645,11 +645,11 @@ namespace MSVMConfigTool
             // myGroupBox1
             // 
             this.myGroupBox1.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.myGroupBox1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(200)))), ((int)(((byte)(200)))));
+            this.myGroupBox1.BorderColor = System.Drawing.Color.FromArgb(200, 200, 200);
             this.myGroupBox1.Controls.Add(this.refreshLabel1);
             this.myGroupBox1.Controls.Add(this.refreshTextBox);
             this.myGroupBox1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.myGroupBox1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.myGroupBox1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.myGroupBox1.Location = new System.Drawing.Point(20, 280);
             this.myGroupBox1.Name = "myGroupBox1";
             this.myGroupBox1.Size = new System.Drawing.Size(290, 53);
@@ -663,7 +663,7 @@ namespace MSVMConfigTool
             this.refreshLabel1.AutoSize = true;
             this.refreshLabel1.BackColor = System.Drawing.Color.WhiteSmoke;
             this.refreshLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.refreshLabel1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.refreshLabel1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.refreshLabel1.Location = new System.Drawing.Point(5, 24);
             this.refreshLabel1.Name = "refreshLabel1";
             this.refreshLabel1.Size = new System.Drawing.Size(77, 13);
@@ -672,11 +672,11 @@ namespace MSVMConfigTool
             // 
             // refreshTextBox
             // 
-            this.refreshTextBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
-            this.refreshTextBox.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            this.refreshTextBox.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.refreshTextBox.BorderColor = System.Drawing.Color.FromArgb(230, 230, 230);
             this.refreshTextBox.CausesValidation = false;
             this.refreshTextBox.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.refreshTextBox.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.refreshTextBox.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.refreshTextBox.Location = new System.Drawing.Point(94, 23);
             this.refreshTextBox.Margin = new System.Windows.Forms.Padding(0);
             this.refreshTextBox.Name = "refreshTextBox";
@@ -689,14 +689,14 @@ namespace MSVMConfigTool
             // cpuThreshold
             // 
             this.cpuThreshold.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.cpuThreshold.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(200)))), ((int)(((byte)(200)))));
+            this.cpuThreshold.BorderColor = System.Drawing.Color.FromArgb(200, 200, 200);
             this.cpuThreshold.Controls.Add(this.txt_CpuCrit);
             this.cpuThreshold.Controls.Add(this.txt_CpuWarn);
             this.cpuThreshold.Controls.Add(this.cpuLabel2);
             this.cpuThreshold.Controls.Add(this.cpuLabel1);
             this.cpuThreshold.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.cpuThreshold.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cpuThreshold.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.cpuThreshold.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.cpuThreshold.Location = new System.Drawing.Point(21, 190);
             this.cpuThreshold.Name = "cpuThreshold";
             this.cpuThreshold.Size = new System.Drawing.Size(289, 84);
@@ -707,11 +707,11 @@ namespace MSVMConfigTool
             // 
             // txt_CpuCrit
             // 
-            this.txt_CpuCrit.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
-            this.txt_CpuCrit.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            this.txt_CpuCrit.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.txt_CpuCrit.BorderColor = System.Drawing.Color.FromArgb(230, 230, 230);
             this.txt_CpuCrit.CausesValidation = false;
             this.txt_CpuCrit.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt_CpuCrit.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.txt_CpuCrit.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.txt_CpuCrit.Location = new System.Drawing.Point(91, 54);
             this.txt_CpuCrit.Margin = new System.Windows.Forms.Padding(0);
             this.txt_CpuCrit.Name = "txt_CpuCrit";
@@ -723,11 +723,11 @@ namespace MSVMConfigTool
             // 
             // txt_CpuWarn
             // 
-            this.txt_CpuWarn.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
-            this.txt_CpuWarn.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            this.txt_CpuWarn.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.txt_CpuWarn.BorderColor = System.Drawing.Color.FromArgb(230, 230, 230);
             this.txt_CpuWarn.CausesValidation = false;
             this.txt_CpuWarn.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txt_CpuWarn.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.txt_CpuWarn.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.txt_CpuWarn.Location = new System.Drawing.Point(90, 24);
             this.txt_CpuWarn.Margin = new System.Windows.Forms.Padding(0);
             this.txt_CpuWarn.Name = "txt_CpuWarn";
@@ -742,7 +742,7 @@ namespace MSVMConfigTool
             this.cpuLabel2.AutoSize = true;
             this.cpuLabel2.BackColor = System.Drawing.Color.WhiteSmoke;
             this.cpuLabel2.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cpuLabel2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.cpuLabel2.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.cpuLabel2.Location = new System.Drawing.Point(5, 56);
             this.cpuLabel2.Name = "cpuLabel2";
             this.cpuLabel2.Size = new System.Drawing.Size(61, 13);
@@ -754,7 +754,7 @@ namespace MSVMConfigTool
             this.cpuLabel1.AutoSize = true;
             this.cpuLabel1.BackColor = System.Drawing.Color.WhiteSmoke;
             this.cpuLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.cpuLabel1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.cpuLabel1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.cpuLabel1.Location = new System.Drawing.Point(5, 24);
             this.cpuLabel1.Name = "cpuLabel1";
             this.cpuLabel1.Size = new System.Drawing.Size(69, 13);
@@ -764,7 +764,7 @@ namespace MSVMConfigTool
             // host1
             // 
             this.host1.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.host1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(200)))), ((int)(((byte)(200)))));
+            this.host1.BorderColor = System.Drawing.Color.FromArgb(200, 200, 200);
             this.host1.Controls.Add(this.tbuc_Domain1);
             this.host1.Controls.Add(this.lbl_Domain);
             this.host1.Controls.Add(this.passwdTextBox1);
@@ -775,7 +775,7 @@ namespace MSVMConfigTool
             this.host1.Controls.Add(this.hostLabel1);
             this.host1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.host1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.host1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.host1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.host1.Location = new System.Drawing.Point(21, 42);
             this.host1.Name = "host1";
             this.host1.Size = new System.Drawing.Size(290, 148);
@@ -785,11 +785,11 @@ namespace MSVMConfigTool
             // 
             // tbuc_Domain1
             // 
-            this.tbuc_Domain1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
-            this.tbuc_Domain1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            this.tbuc_Domain1.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.tbuc_Domain1.BorderColor = System.Drawing.Color.FromArgb(230, 230, 230);
             this.tbuc_Domain1.CausesValidation = false;
             this.tbuc_Domain1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.tbuc_Domain1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.tbuc_Domain1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.tbuc_Domain1.Location = new System.Drawing.Point(90, 57);
             this.tbuc_Domain1.Margin = new System.Windows.Forms.Padding(0);
             this.tbuc_Domain1.Name = "tbuc_Domain1";
@@ -803,7 +803,7 @@ namespace MSVMConfigTool
             // 
             this.lbl_Domain.AutoSize = true;
             this.lbl_Domain.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.lbl_Domain.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.lbl_Domain.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.lbl_Domain.Location = new System.Drawing.Point(5, 60);
             this.lbl_Domain.Name = "lbl_Domain";
             this.lbl_Domain.Size = new System.Drawing.Size(42, 13);
@@ -812,11 +812,11 @@ namespace MSVMConfigTool
             // 
             // passwdTextBox1
             // 
-            this.passwdTextBox1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
-            this.passwdTextBox1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            this.passwdTextBox1.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.passwdTextBox1.BorderColor = System.Drawing.Color.FromArgb(230, 230, 230);
             this.passwdTextBox1.CausesValidation = false;
             this.passwdTextBox1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.passwdTextBox1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.passwdTextBox1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.passwdTextBox1.Location = new System.Drawing.Point(90, 117);
             this.passwdTextBox1.Margin = new System.Windows.Forms.Padding(0);
             this.passwdTextBox1.Name = "passwdTextBox1";
@@ -828,11 +828,11 @@ namespace MSVMConfigTool
             // 
             // userTextBox1
             // 
-            this.userTextBox1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
-            this.userTextBox1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            this.userTextBox1.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.userTextBox1.BorderColor = System.Drawing.Color.FromArgb(230, 230, 230);
             this.userTextBox1.CausesValidation = false;
             this.userTextBox1.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.userTextBox1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.userTextBox1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.userTextBox1.Location = new System.Drawing.Point(90, 87);
             this.userTextBox1.Margin = new System.Windows.Forms.Padding(0);
             this.userTextBox1.Name = "userTextBox1";
@@ -844,11 +844,11 @@ namespace MSVMConfigTool
             // 
             // hostTextBox1
             // 
-            this.hostTextBox1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(250)))), ((int)(((byte)(250)))), ((int)(((byte)(250)))));
-            this.hostTextBox1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            this.hostTextBox1.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.hostTextBox1.BorderColor = System.Drawing.Color.FromArgb(230, 230, 230);
             this.hostTextBox1.CausesValidation = false;
             this.hostTextBox1.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.hostTextBox1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.hostTextBox1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.hostTextBox1.Location = new System.Drawing.Point(90, 27);
             this.hostTextBox1.Margin = new System.Windows.Forms.Padding(0);
             this.hostTextBox1.Name = "hostTextBox1";
@@ -862,7 +862,7 @@ namespace MSVMConfigTool
             // 
             this.passwdLabel1.AutoSize = true;
             this.passwdLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.passwdLabel1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.passwdLabel1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.passwdLabel1.Location = new System.Drawing.Point(5, 120);
             this.passwdLabel1.Name = "passwdLabel1";
             this.passwdLabel1.Size = new System.Drawing.Size(53, 13);
@@ -873,7 +873,7 @@ namespace MSVMConfigTool
             // 
             this.userLabel1.AutoSize = true;
             this.userLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.userLabel1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.userLabel1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.userLabel1.Location = new System.Drawing.Point(5, 90);
             this.userLabel1.Name = "userLabel1";
             this.userLabel1.Size = new System.Drawing.Size(56, 13);
@@ -884,7 +884,7 @@ namespace MSVMConfigTool
             // 
             this.hostLabel1.AutoSize = true;
             this.hostLabel1.Font = new System.Drawing.Font("Tahoma", 8.25F);
-            this.hostLabel1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(40)))), ((int)(((byte)(40)))));
+            this.hostLabel1.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.hostLabel1.Location = new System.Drawing.Point(5, 30);
             this.hostLabel1.Name = "hostLabel1";
             this.hostLabel1.Size = new System.Drawing.Size(49, 13);
