@@ -47,8 +47,7 @@ namespace MSVMConfigTool {
         public DateTime getTimeDifference(ulong upTimeMillis) {
             long ticks = System.Convert.ToInt64(upTimeMillis * 10000);
             TimeSpan span = new TimeSpan(DateTime.Now.Ticks - ticks);
-            DateTime retVal = new DateTime(span.Ticks);
-            return retVal;
+            return new DateTime(span.Ticks);
         }
 
 		public void populateDataInGUI(VMData vd) {
@@ -76,8 +75,7 @@ namespace MSVMConfigTool {
                 vmNumber.Text = "Powered On";
             }
 
-            DateTime t = getTimeDifference(vd.OnTimeMilliSeconds);
-            bootUpTime.Text = t.ToString("MM/dd/yyyy hh:mm:ss tt");
+            bootUpTime.Text = getTimeDifference(vd.OnTimeMilliSeconds).ToString("MM/dd/yyyy hh:mm:ss tt");
             
             /*
              * Cpu..
