@@ -141,7 +141,7 @@ namespace MSVMConfigTool {
             // Deposited pages are counted as 4096 bytes each. With 4294967296 bytes and 262144
             // pages, 3221225472 bytes remain and the percentage below is 25.
             physicalPrev = availableMemory - (depositedPages * 4 * 1024);
-            double roundedValue = Math.Round((double)((availableMemory - physicalPrev) * 100d) / availableMemory, 2);
+            double roundedValue = Math.Round(((availableMemory - physicalPrev) * 100d) / availableMemory, 2);
             rbl_DepositedValue.Text = roundedValue+"%";
             rbl_PhysicalValue.Text = getDiskCounterForUnit(physicalPrev, getDiskUnit(physicalPrev)) + getDiskUnit(physicalPrev);
             /*
@@ -153,9 +153,9 @@ namespace MSVMConfigTool {
             ulong TxValue = getRateForPerformanceCounter(nwData.NetworkTx, nwData.timestamp_PerfTime2, nwData.timestamp_PerfTime1, 10000000);
             ulong totalValue = getRateForPerformanceCounter(totalRate, nwData.timestamp_PerfTime2, nwData.timestamp_PerfTime1, 10000000);
             // The byte rates are multiplied by 8 so the labels can show them in bits per second.
-            RxValue *= (ulong)8;
-            TxValue *= (ulong)8;
-            totalValue *= (ulong)8;
+            RxValue *= 8;
+            TxValue *= 8;
+            totalValue *= 8;
             lbl_NetworkUsage.Text = getDiskCounterForUnit(totalValue, getDiskUnit(totalValue)) + getDiskUnitByRate(totalValue, "b/s");
             lbl_RxValue.Text = getDiskCounterForUnit(RxValue, getDiskUnit(RxValue)) + getDiskUnitByRate(RxValue, "b/s");
             lbl_TxValue.Text = getDiskCounterForUnit(TxValue, getDiskUnit(TxValue)) + getDiskUnitByRate(TxValue, "b/s");
@@ -203,11 +203,11 @@ namespace MSVMConfigTool {
                 possibleCounter /= 1024;
             }
             if (unit.Equals("MB")) {
-                possibleCounter = possibleCounter * (double)1 / 1048576;
+                possibleCounter = possibleCounter / 1048576;
             } else if (unit.Equals("GB")) {
-                possibleCounter = possibleCounter * (double)1 / 1073741824;
+                possibleCounter = possibleCounter / 1073741824;
             } else if (unit.Equals("TB")) {
-                possibleCounter = possibleCounter * (double)1 / 1099511627776;
+                possibleCounter = possibleCounter / 1099511627776;
             }
             return Math.Round(possibleCounter,2).ToString();
         }
