@@ -546,8 +546,8 @@ namespace MSVMConfigTool {
 			this.cpuUsageControl1.CriticalThreshold = 80;
 			this.cpuUsageControl1.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.Vertical;
 			this.cpuUsageControl1.GradientModeEnabled = false;
-			this.cpuUsageControl1.Guest = ((ulong)(0ul));
-			this.cpuUsageControl1.HyperV = ((ulong)(0ul));
+			this.cpuUsageControl1.Guest = 0ul;
+			this.cpuUsageControl1.HyperV = 0ul;
 			this.cpuUsageControl1.Location = new System.Drawing.Point(27, 27);
 			this.cpuUsageControl1.Name = "cpuUsageControl1";
 			this.cpuUsageControl1.NormalColor = System.Drawing.Color.Green;
