@@ -225,28 +225,23 @@ namespace MSVMConfigTool
         {
             if (ht.Contains("RAMPANEL"))
             {
-                RAMPanel rp = (RAMPanel)ht["RAMPANEL"];
-                ramPanel1 = rp;
+                ramPanel1 = (RAMPanel)ht["RAMPANEL"];
             }
             if (ht.Contains("POWERPANEL"))
             {
-                PowerPanel pp = (PowerPanel)ht["POWERPANEL"];
-                powerPanel1 = pp;
+                powerPanel1 = (PowerPanel)ht["POWERPANEL"];
             }
             if (ht.Contains("CPUPANEL"))
             {
-                CPUPanel cp = (CPUPanel)ht["CPUPANEL"];
-                cpuPanel1 = cp;
+                cpuPanel1 = (CPUPanel)ht["CPUPANEL"];
             }
             if (ht.Contains("BOOTORDERPANEL"))
             {
-                BootOrderPanel bop = (BootOrderPanel)ht["BOOTORDERPANEL"];
-                bootOrderPanel1 = bop;
+                bootOrderPanel1 = (BootOrderPanel)ht["BOOTORDERPANEL"];
             }
             if (ht.Contains("HARDDISKPANEL"))
             {
-                HardDiskPanel hdp = (HardDiskPanel)ht["HARDDISKPANEL"];
-                hardDiskPanel1 = hdp;
+                hardDiskPanel1 = (HardDiskPanel)ht["HARDDISKPANEL"];
             }
             configContainerPanel.Controls.Clear();
             ramPanel1.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
