@@ -394,18 +394,18 @@ namespace MSVMConfigTool
             Graphics g = e.Graphics;
             Pen p = new Pen(Color.Black);
 
-            int angle = 10;
+            int arcSize = 10;
             GraphicsPath gp = new GraphicsPath();
             // Builds a rounded outline with 10-pixel corner arcs and clips the form to it; the
             // region is rebuilt on every paint so it follows the current size.
-            gp.AddArc(new Rectangle(0, 0, angle, angle), -90, -90);
-            gp.AddLine(new Point(0, angle), new Point(0, this.Height - angle));
-            gp.AddArc(new Rectangle(0, this.Height - angle, angle, angle), 180, -90);
-            gp.AddLine(new Point(angle, this.Height), new Point(this.Width - angle, this.Height));
-            gp.AddArc(new Rectangle(this.Width - angle, this.Height - angle, angle, angle), -270, -90);
-            gp.AddLine(new Point(this.Width, this.Height - angle), new Point(this.Width, angle));
-            gp.AddArc(this.Width - angle, 0, angle, angle, 0, -90);
-            gp.AddLine(new Point(angle, 0), new Point(this.Width - angle, 0));
+            gp.AddArc(new Rectangle(0, 0, arcSize, arcSize), -90, -90);
+            gp.AddLine(new Point(0, arcSize), new Point(0, this.Height - arcSize));
+            gp.AddArc(new Rectangle(0, this.Height - arcSize, arcSize, arcSize), 180, -90);
+            gp.AddLine(new Point(arcSize, this.Height), new Point(this.Width - arcSize, this.Height));
+            gp.AddArc(new Rectangle(this.Width - arcSize, this.Height - arcSize, arcSize, arcSize), -270, -90);
+            gp.AddLine(new Point(this.Width, this.Height - arcSize), new Point(this.Width, arcSize));
+            gp.AddArc(this.Width - arcSize, 0, arcSize, arcSize, 0, -90);
+            gp.AddLine(new Point(arcSize, 0), new Point(this.Width - arcSize, 0));
             gp.CloseFigure();
 
             RoundedBorderPanel.replaceRegion(this, gp);
@@ -567,8 +567,8 @@ namespace MSVMConfigTool
 
                 // TPM_RETURNCMD: the chosen command ID is returned instead of being sent as
                 // WM_COMMAND; 0 means the menu was dismissed, which no case below matches.
-                UInt32 windowStyle = 0x0100;
-                int selection = TrackPopupMenu(hmenu, windowStyle, this.Left + e.X, this.Top + e.Y, 0, this.Handle, IntPtr.Zero);
+                UInt32 TPM_RETURNCMD = 0x0100;
+                int selection = TrackPopupMenu(hmenu, TPM_RETURNCMD, this.Left + e.X, this.Top + e.Y, 0, this.Handle, IntPtr.Zero);
                 selection = (selection) & 0xffff;
                 PostMessage(this.Handle, selection, IntPtr.Zero, IntPtr.Zero);
                 // SC_CLOSE cancels and closes, SC_MAXIMIZE and SC_RESTORE both force Normal,
@@ -619,10 +619,10 @@ namespace MSVMConfigTool
             if (vmhArr == null || vmhArr.Count == 0)
                 return;
             int i = 1;
-            foreach (DictionaryEntry xz in vmhArr)
+            foreach (DictionaryEntry vmhPair in vmhArr)
             {
-                string key = xz.Key.ToString();
-                VMHostDetails v = (VMHostDetails)xz.Value;
+                string key = vmhPair.Key.ToString();
+                VMHostDetails v = (VMHostDetails)vmhPair.Value;
 
                 if (i == 1)
                 {
@@ -761,7 +761,7 @@ namespace MSVMConfigTool
             // 
             this.SettingsLabel.AutoSize = true;
             this.SettingsLabel.BackColor = System.Drawing.Color.Transparent;
-            this.SettingsLabel.Font = new System.Drawing.Font("Tahoma", 11.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.SettingsLabel.Font = new System.Drawing.Font("Tahoma", 11.25F, System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.SettingsLabel.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.SettingsLabel.Location = new System.Drawing.Point(28, 6);
             this.SettingsLabel.Name = "SettingsLabel";
@@ -1003,7 +1003,7 @@ namespace MSVMConfigTool
             this.cpuThreshold.Controls.Add(this.cpuLabel1);
             this.cpuThreshold.Controls.Add(this.refreshLabel1);
             this.cpuThreshold.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.cpuThreshold.Font = new System.Drawing.Font("Tahoma", 8.25F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cpuThreshold.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular | System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cpuThreshold.ForeColor = System.Drawing.Color.FromArgb(40, 40, 40);
             this.cpuThreshold.Location = new System.Drawing.Point(3, 191);
             this.cpuThreshold.Name = "cpuThreshold";
