@@ -3049,12 +3049,12 @@ namespace MSVMConfigTool
                 // 0x1000 (4096) means the host started an asynchronous job, and the new value is
                 // not read back. 0 means the change is done; the count is re-read into vd before
                 // the panel is refilled.
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     updateStatusText("CPU Count is successfully updated ");
                     Console.WriteLine("Modifying CPU started . . .  ");
                 }
-                else if ((uint)outParams["ReturnValue"] == 0)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     Console.WriteLine("CPU Count was modified successfully.");
                     updateStatusText("CPU Count was modified successfully.");
@@ -3162,12 +3162,12 @@ namespace MSVMConfigTool
                
 
 
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     Console.WriteLine("Modifying Boot Order started . . .  ");
                     updateStatusText("Boot order is successfully updated ");
                 }
-                else if ((uint)outParams["ReturnValue"] == 0)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     Console.WriteLine("Boot Order was modified successfully.");
                     updateStatusText("Boot order is successfully updated ");
@@ -3286,12 +3286,12 @@ namespace MSVMConfigTool
 
 
                
-                if ((uint)outParams["ReturnValue"] == 0x1000u)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     Console.WriteLine("Modifying RAM started . . .  ");
                     updateStatusText("Modifying RAM started . . .  ");
                 }
-                else if ((uint)outParams["ReturnValue"] == 0u)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     Console.WriteLine("RAM was modified successfully.");
                     updateStatusText("RAM changes is successfully updated ");
@@ -3406,7 +3406,7 @@ namespace MSVMConfigTool
                 string jobPath = (string)outParams["Job"];
 
                 int timeConsumed = 180000;
-                int currentPercentComplete = ((uint)outParams["ReturnValue"] == 0) ? 100 : 0;
+                int currentPercentComplete = ((uint)outParams["ReturnValue"] == ReturnCode.Completed) ? 100 : 0;
                 ManagementObject jobOb = null;
                 if (currentPercentComplete < 100)
                 {
@@ -3579,7 +3579,7 @@ namespace MSVMConfigTool
                 inParams["Type"] = diskType;
                 ManagementBaseObject outParams = ImageManagementService.InvokeMethod("ConvertVirtualHardDisk", inParams, null);
                 uint errorCode = (uint)outParams["ReturnValue"];
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     MessageWindow.getInstance().ShowMessage("This will take few minutes \n Please wait......");
                     if (Utility.JobCompleted(outParams, scope))
@@ -3617,11 +3617,11 @@ namespace MSVMConfigTool
                 inParams["VirtualDiskSettingData"] = moCreateVhd.GetText(TextFormat.WmiDtd20);
                 ManagementBaseObject outParams = ImageManagementService.InvokeMethod("ConvertVirtualHardDisk", inParams, null);
                 uint errorCode = (uint)outParams["ReturnValue"];
-                if (0 == errorCode)
+                if (ReturnCode.Completed == errorCode)
                 {
                     Console.WriteLine("{0} was converted successfully.", inParams["SourcePath"]);
                 }
-                else if (4096 == errorCode)
+                else if (ReturnCode.Started == errorCode)
                 {
                     MessageWindow.getInstance().ShowMessage("This will take few minutes \n Please wait......");
                     if (Utility.JobCompleted(outParams, scope))
@@ -3661,7 +3661,7 @@ namespace MSVMConfigTool
             ulong diskState = 0;
             try
             {
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     if (Utility.JobCompleted(outParams, scope))
                     {
@@ -3672,7 +3672,7 @@ namespace MSVMConfigTool
                         Console.WriteLine("GetVirtualHardDiskSettingData was not successful.");
                     }
                 }
-                else if ((uint)outParams["ReturnValue"] == 0)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     string vhdSettingData = outParams["SettingData"].ToString();
                     System.Diagnostics.Debug.WriteLine(vhdSettingData);
@@ -3750,7 +3750,7 @@ namespace MSVMConfigTool
             ManagementBaseObject outParams = ImageManagementService.InvokeMethod(resizeMethod, inParams, null);
             // Only a 4096 (job started) result is followed up. The panel is refilled once that job
             // finishes.
-            if ((uint)outParams["ReturnValue"] == 0x1000)
+            if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
             {
                 if (Utility.JobCompleted(outParams, scope))
                 {                    
@@ -3797,14 +3797,14 @@ namespace MSVMConfigTool
                 Thread thrd = new Thread(IsJobCompleted);
                 thrd.Start(argArray);
 
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
 
                     Console.WriteLine("Configuration Operation Started ");
                     updateStatusText("Configuration Operation Started ");
                     MessageWindow.getInstance().ShowMessage("VM powered off. Perform the configuration change now");
                 }
-                else if ((uint)outParams["ReturnValue"] == 0)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     Console.WriteLine("State of Virtual machine was changed successfully.", vd.Name);
                     updateStatusText("State of Virtual machine was changed successfully");
@@ -3874,13 +3874,13 @@ namespace MSVMConfigTool
                 // as a 4096 one.
                 Thread thrd = new Thread(IsJobCompleted);
                 thrd.Start(argArray);
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
 
                     Console.WriteLine("Configuration Operation Started ");
                     updateStatusText("Configuration Operation Started ");
                 }
-                else if ((uint)outParams["ReturnValue"] == 0)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     Console.WriteLine("State of Virtual machine was changed successfully.", vd.Name);
                     updateStatusText("State of Virtual machine was changed successfully");
