@@ -4163,7 +4163,7 @@ namespace MSVMConfigTool
             }
         }
         /// <summary>
-        /// Same title-bar drag as MainForm_MouseDown; 0x2 is HT_CAPTION.
+        /// Same title-bar drag as MainForm_MouseDown.
         /// </summary>
         private void TopHeadingPanel_MouseDown(object sender, MouseEventArgs e)
         {
@@ -4171,7 +4171,7 @@ namespace MSVMConfigTool
             {
 
                 ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 0x2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
