@@ -1955,7 +1955,7 @@ namespace MSVMConfigTool
 
             foreach (string key in newKeySet)
             {
-                String newKey = (String)key;
+                String newKey = key;
                 VMHostDetails virtualMachine = (VMHostDetails)newDetails[newKey];
                 
                 if (oldDetails.ContainsKey(newKey))
@@ -3240,19 +3240,19 @@ namespace MSVMConfigTool
                     if (allocationPlan.Equals("Flexible"))
                     {
                         memSettingData["DynamicMemoryEnabled"] = true;
-                        memSettingData["VirtualQuantity"] = (string)ht["VirtualQuantity"].ToString();
-                        memSettingData["Limit"] = (string)ht["Limit"].ToString();
-                        memSettingData["TargetMemoryBuffer"] = (string)ht["TargetMemoryBuffer"].ToString();
+                        memSettingData["VirtualQuantity"] = ht["VirtualQuantity"].ToString();
+                        memSettingData["Limit"] = ht["Limit"].ToString();
+                        memSettingData["TargetMemoryBuffer"] = ht["TargetMemoryBuffer"].ToString();
                     }
                     else
                     {
                         memSettingData["DynamicMemoryEnabled"] = false;
-                        memSettingData["VirtualQuantity"] = (string)ht["VirtualQuantity"].ToString();
+                        memSettingData["VirtualQuantity"] = ht["VirtualQuantity"].ToString();
                     }
                 }
                 else
                 {
-                    memSettingData["VirtualQuantity"] = (string)ht["VirtualQuantity"].ToString();
+                    memSettingData["VirtualQuantity"] = ht["VirtualQuantity"].ToString();
                 
                     
                 }
@@ -3260,7 +3260,7 @@ namespace MSVMConfigTool
 
                
                 
-                memSettingData["VirtualQuantity"] = (string)ht["VirtualQuantity"].ToString();
+                memSettingData["VirtualQuantity"] = ht["VirtualQuantity"].ToString();
 
 
                 ManagementBaseObject inParams;
@@ -4354,12 +4354,12 @@ namespace MSVMConfigTool
         /// </summary>
         public void ChangeTheme(int r,int g ,int b)
         {
-            this.HeaderPanel.BackColor = Color.FromArgb((int)((byte)(r)), (int)((byte)(g)), (int)((byte)(b)));
+            this.HeaderPanel.BackColor = Color.FromArgb((byte)r, (byte)g, (byte)b);
             configPanel.changeButtonColors(r, g, b);
             MessageWindow.getInstance().setButtonColor(r, g, b);
             MessageWindow.getInstance().setBackGroundColorForPanel(r,g,b);
             WD.setThemeColor(r, g, b);
-            themePanel.BackColor= Color.FromArgb((int)((byte)(r)), (int)((byte)(g)), (int)((byte)(b)));
+            themePanel.BackColor= Color.FromArgb((byte)r, (byte)g, (byte)b);
             themePanel.SendToBack();
             themePanel.Visible = false;
             GeneralUtil.colorRed = Convert.ToUInt32(r);
