@@ -1189,8 +1189,7 @@ namespace MSVMConfigTool
         {
             if (this.InvokeRequired)
             { 
-                 Object[] objArray = new object[] { vmhd,EventArgs.Empty};
-                this.BeginInvoke(new EventHandler(dataRetrievalStartedHandler), objArray);
+                this.BeginInvoke(new EventHandler(dataRetrievalStartedHandler), new object[] { vmhd,EventArgs.Empty});
             }
         }
 
@@ -1256,8 +1255,7 @@ namespace MSVMConfigTool
         {
             if (this.InvokeRequired)
             {
-                Object[] objArray = new object[] {vmhd, EventArgs.Empty};
-               this.BeginInvoke(new EventHandler(populateDataEventHandler),objArray );
+               this.BeginInvoke(new EventHandler(populateDataEventHandler),new object[] {vmhd, EventArgs.Empty} );
                
             }
             else
@@ -1420,8 +1418,7 @@ namespace MSVMConfigTool
             pic_refresh.Enabled = true;
            if (this.InvokeRequired)
            {
-               Object[] objArray = new object[] { vmhd, EventArgs.Empty };
-               this.BeginInvoke(new EventHandler(refreshDataEventHandler), objArray);
+               this.BeginInvoke(new EventHandler(refreshDataEventHandler), new object[] { vmhd, EventArgs.Empty });
 
 
            }
@@ -2065,8 +2062,7 @@ namespace MSVMConfigTool
             
             MethodInvoker mi = new MethodInvoker(delegate()
             {
-                ServerSettingsPanel sspObj = serverSettingsPanel;
-                if (!sspObj.isCancelled())
+                if (!serverSettingsPanel.isCancelled())
                 {
                     return;
                 }
@@ -2926,8 +2922,7 @@ namespace MSVMConfigTool
                 
                 
                 
-                String pcName = vd.Name;
-                updateStatusText("Configuring VM . . . " + pcName);
+                updateStatusText("Configuring VM . . . " + vd.Name);
                 WorkerThread worker = (WorkerThread)workerHash[vmhd.HostName];
                 ManagementScope scope=null;
                 if (worker.osNameFlag.IndexOf("2008") != -1 || ((worker.osNameFlag.IndexOf("2012") != -1) && (worker.osNameFlag.IndexOf("2012 R2") == -1)))
@@ -3377,8 +3372,7 @@ namespace MSVMConfigTool
             {
 
                 PowerOperationDelegate d = new PowerOperationDelegate(performStateChangeOnVM);
-                object[] objArray = new object[] { vd, targetState };
-                this.BeginInvoke(d, objArray);
+                this.BeginInvoke(d, new object[] { vd, targetState });
             }
             else
             {
@@ -4043,8 +4037,7 @@ namespace MSVMConfigTool
             vmConfigTree.Nodes.Clear();
             TreeNode treeNode=hostVMTree.SelectedNode;
             VMData vmData=(VMData)treeNode.Tag;
-            String ostype = vmData.GuestOSName;
-            TreeNode topNode = new TreeNode(ostype);
+            TreeNode topNode = new TreeNode(vmData.GuestOSName);
             topNode.Tag = vmData;
             TreeNode powerNode = new TreeNode("Power Operations");
             TreeNode bootOrderNode = new TreeNode("Boot Order");
