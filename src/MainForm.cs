@@ -2858,7 +2858,7 @@ namespace MSVMConfigTool
         /// <summary>
         /// Disables the tree, both panes and refresh while a change runs.
         /// </summary>
-        public void EisableAllCancelAndRefreshButtons(bool enable)
+        public void EnableAllCancelAndRefreshButtons(bool enable)
         {
             this.hostVMTree.Enabled = enable;
             configPanel.EnableAllControls(enable);
@@ -2918,7 +2918,7 @@ namespace MSVMConfigTool
         {
             try
             {
-                EisableAllCancelAndRefreshButtons(false);
+                EnableAllCancelAndRefreshButtons(false);
                 
                 
                 
@@ -2988,7 +2988,7 @@ namespace MSVMConfigTool
             }
             catch (Exception exp)
             {
-                EisableAllCancelAndRefreshButtons(true);
+                EnableAllCancelAndRefreshButtons(true);
                 MessageWindow.getInstance().ShowMessage("Exception while executing applyConfiguration boot order " + exp.Message + exp.StackTrace);
             }
         }
@@ -3360,12 +3360,12 @@ namespace MSVMConfigTool
         /// </summary>
         public void applyPowerToVM(int targetState)
         {
-            EisableAllCancelAndRefreshButtons(false);
+            EnableAllCancelAndRefreshButtons(false);
             TreeNode treeNode = hostVMTree.SelectedNode;
             VMData vd = (VMData)(treeNode.Tag);
             if (targetState == -1)
             {
-                EisableAllCancelAndRefreshButtons(true);
+                EnableAllCancelAndRefreshButtons(true);
                 return;
             }
             if (this.InvokeRequired)
@@ -3452,7 +3452,7 @@ namespace MSVMConfigTool
             }
             // Runs on every path, including failures, so the controls the caller disabled come
             // back.
-            this.Invoke(new MethodInvoker(delegate { EisableAllCancelAndRefreshButtons(true); }));
+            this.Invoke(new MethodInvoker(delegate { EnableAllCancelAndRefreshButtons(true); }));
         }
 
         /// <summary>
@@ -3511,11 +3511,11 @@ namespace MSVMConfigTool
                 }
                 catch (Exception ex)
                 {
-                    EisableAllCancelAndRefreshButtons(true);
+                    EnableAllCancelAndRefreshButtons(true);
                     MessageWindow.getInstance().ShowMessage("Exception while trying to apply configuration " + ex.Message + ex.StackTrace);
                 }
             }
-            EisableAllCancelAndRefreshButtons(true);
+            EnableAllCancelAndRefreshButtons(true);
         }
 
         /// <summary>
@@ -3807,7 +3807,7 @@ namespace MSVMConfigTool
             }
             catch (Exception exp)
             {
-                EisableAllCancelAndRefreshButtons(true);
+                EnableAllCancelAndRefreshButtons(true);
                 MessageWindow.getInstance().ShowMessage("There was a problem performing the operation . . . "+exp.Message+exp.StackTrace);
             }
         }
@@ -3882,7 +3882,7 @@ namespace MSVMConfigTool
             }
             catch (Exception)
             {
-                EisableAllCancelAndRefreshButtons(true);
+                EnableAllCancelAndRefreshButtons(true);
                 updateStatusText("There was a problem performing the operation . . . ");
             }
         }
