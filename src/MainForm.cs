@@ -292,7 +292,7 @@ namespace MSVMConfigTool
             this.hostVMTree.Size = new System.Drawing.Size(197, 415);
             this.hostVMTree.TabIndex = 2;
             this.hostVMTree.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.hostVMTree_DrawNode);
-            this.hostVMTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+            this.hostVMTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.hostVMTree_AfterSelect);
             this.hostVMTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.hostVMTree_NodeMouseClick);
             this.hostVMTree.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.hostVMTree_NodeMouseDoubleClick);
             // 
@@ -1828,7 +1828,7 @@ namespace MSVMConfigTool
         /// node brings hostGUIComponent1 forward. A node without a Tag changes nothing. The cancel
         /// and settings handlers also call this directly with the selected node.
         /// </summary>
-        private void treeView1_AfterSelect(Object sender, TreeViewEventArgs e)
+        private void hostVMTree_AfterSelect(Object sender, TreeViewEventArgs e)
         {
 
             TreeNode treeNode = e.Node;
@@ -2057,7 +2057,7 @@ namespace MSVMConfigTool
         {
             if (null!= hostVMTree && hostVMTree.Nodes.Count != 0)
             {
-                treeView1_AfterSelect(hostVMTree, new TreeViewEventArgs(hostVMTree.SelectedNode));
+                hostVMTree_AfterSelect(hostVMTree, new TreeViewEventArgs(hostVMTree.SelectedNode));
             }
             
             MethodInvoker mi = new MethodInvoker(delegate()
@@ -2852,7 +2852,7 @@ namespace MSVMConfigTool
         /// </summary>
         public void cancelConfiguration()
         {
-            treeView1_AfterSelect(hostVMTree,new TreeViewEventArgs(hostVMTree.SelectedNode));
+            hostVMTree_AfterSelect(hostVMTree,new TreeViewEventArgs(hostVMTree.SelectedNode));
         }
 
         /// <summary>
@@ -4112,7 +4112,7 @@ namespace MSVMConfigTool
             hostVMTree.SelectedNode = previousSelectedNode;
             splitContainer1.Panel1.Controls.SetChildIndex(this.treeHolderTablePanel, 0);
             vmConfigBool = false;
-            treeView1_AfterSelect(hostVMTree, new TreeViewEventArgs(previousSelectedNode));
+            hostVMTree_AfterSelect(hostVMTree, new TreeViewEventArgs(previousSelectedNode));
         }
 
 
