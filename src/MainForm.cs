@@ -3537,20 +3537,20 @@ namespace MSVMConfigTool
             Vhdx = 3
         }
 
-        public void ConvertVirtualHardDisk(VMHardDiskData vd, ManagementScope scope , VMData vd1)
+        public void ConvertVirtualHardDisk(VMHardDiskData vmhdd, ManagementScope scope , VMData vd)
         {
             ManagementObject ImageManagementService = Utility.GetServiceObject(scope, "Msvm_ImageManagementService");
             ManagementPath mPath = new ManagementPath("Msvm_VirtualHardDiskSettingData");
-            updateStatusText("Backing Up the Virtual Hard Disk..." + vd1.GuestOSName);
+            updateStatusText("Backing Up the Virtual Hard Disk..." + vd.GuestOSName);
             // The target folder is the location up to the file name, so VmHardDiskFileName must
             // occur inside VmHardDiskLocation. The new base name is NewBackUpName up to its first
             // dot.
-            string destinationPath = vd.VmHardDiskLocation.Substring(0, vd.VmHardDiskLocation.IndexOf(vd.VmHardDiskFileName));
-            string[] strArr = vd.NewBackUpName.Split('.');
+            string destinationPath = vmhdd.VmHardDiskLocation.Substring(0, vmhdd.VmHardDiskLocation.IndexOf(vmhdd.VmHardDiskFileName));
+            string[] strArr = vmhdd.NewBackUpName.Split('.');
             // Example for format 2: location "D:\VMs\a.vhd", file name "a.vhd" and backup name
             // "b.vhd" give "D:\VMs\b.Vhd". Format 0 adds no extension. Any other format leaves
             // destinationPath as the bare folder.
-            switch (vd.VmHardDiskFormat)
+            switch (vmhdd.VmHardDiskFormat)
             {
                 case 0:
                     destinationPath = destinationPath + strArr[0];
@@ -3563,11 +3563,11 @@ namespace MSVMConfigTool
                     break;
             }            
             ManagementBaseObject inParams;
-            if (vd1.HostName.IndexOf("2008") != -1 || (((vd1.HostName.IndexOf("2012") != -1) && (vd1.HostName.IndexOf("2012 R2")) == -1)))
+            if (vd.HostName.IndexOf("2008") != -1 || (((vd.HostName.IndexOf("2012") != -1) && (vd.HostName.IndexOf("2012 R2")) == -1)))
             {
                 // On these hosts the copy is made as a dynamic disk.
                 inParams = ImageManagementService.GetMethodParameters("ConvertVirtualHardDisk");
-                inParams["SourcePath"] = vd.VmHardDiskLocation;
+                inParams["SourcePath"] = vmhdd.VmHardDiskLocation;
                 inParams["DestinationPath"] = destinationPath;
                 DiskType diskType = (DiskType)Enum.Parse(typeof(DiskType), "Dynamic", true);
                 inParams["Type"] = diskType;
@@ -3598,16 +3598,16 @@ namespace MSVMConfigTool
                 ManagementClass mgmtObj = new ManagementClass(scope, mPath, null);
                 ManagementObject moCreateVhd = mgmtObj.CreateInstance();
                 moCreateVhd["Path"] = destinationPath;
-                moCreateVhd["Type"] = vd.VmHardDiskType;               
-                moCreateVhd["Format"] = vd.VmHardDiskFormat;
+                moCreateVhd["Type"] = vmhdd.VmHardDiskType;               
+                moCreateVhd["Format"] = vmhdd.VmHardDiskFormat;
                 moCreateVhd["ParentPath"] = null;
                 // VmHardDiskSize is already in bytes, as the expand path reads it.
-                moCreateVhd["MaxInternalSize"] = vd.VmHardDiskSize;
+                moCreateVhd["MaxInternalSize"] = vmhdd.VmHardDiskSize;
                 moCreateVhd["BlockSize"] = 0;
                 moCreateVhd["LogicalSectorSize"] = 0;
                 moCreateVhd["PhysicalSectorSize"] = 0;
                 inParams = ImageManagementService.GetMethodParameters("ConvertVirtualHardDisk");
-                inParams["SourcePath"] = vd.VmHardDiskLocation;
+                inParams["SourcePath"] = vmhdd.VmHardDiskLocation;
                 inParams["VirtualDiskSettingData"] = moCreateVhd.GetText(TextFormat.WmiDtd20);
                 ManagementBaseObject outParams = ImageManagementService.InvokeMethod("ConvertVirtualHardDisk", inParams, null);
                 uint errorCode = (uint)outParams["ReturnValue"];
