@@ -82,7 +82,7 @@ namespace MSVMConfigTool
         private Label configure_VM_Label;
         private Panel themePanel;
         private PictureBox pic_themeArrow;
-        private System.Windows.Forms.Timer tp;
+        private System.Windows.Forms.Timer themePanelTimer;
         /// <summary>
         /// Sent after ReleaseCapture, these make Windows treat a press as one on the title bar,
         /// which moves the borderless window.
@@ -1953,12 +1953,12 @@ namespace MSVMConfigTool
             foreach (string key in newKeySet)
             {
                 String newKey = key;
-                VMHostDetails virtualMachine = (VMHostDetails)newDetails[newKey];
+                VMHostDetails newHost = (VMHostDetails)newDetails[newKey];
                 
                 if (oldDetails.ContainsKey(newKey))
                 {
-                    VMHostDetails virtualMachineHost = (VMHostDetails)oldDetails[newKey];
-                    if (!(virtualMachineHost.UserName.Equals(virtualMachine.UserName) && virtualMachineHost.Password.Equals(virtualMachine.Password)))
+                    VMHostDetails oldHost = (VMHostDetails)oldDetails[newKey];
+                    if (!(oldHost.UserName.Equals(newHost.UserName) && oldHost.Password.Equals(newHost.Password)))
                     {
                         changedHosts.Add(newKey);
                         newHosts.Add(newKey);
@@ -2295,15 +2295,15 @@ namespace MSVMConfigTool
                     ArrayList newHostsList = (ArrayList)ht["newHosts"];
                     foreach (String str in newHostsList)
                     {
-                        VMHostDetails detailsBK = (VMHostDetails)newHostedSet[str];
+                        VMHostDetails hostDetails = (VMHostDetails)newHostedSet[str];
                         updateStatusText("Creating GUI for new Thread " + str);
                         WorkerThread worker = new WorkerThread();
-                        worker.setHostName(detailsBK.HostName);
+                        worker.setHostName(hostDetails.HostName);
                         worker.setNameSpace("root\\Virtualization");
-                        worker.setUserCredentials(detailsBK.UserName, detailsBK.Password);
-                        if (null != detailsBK.DomainName && detailsBK.DomainName.Trim().Length != 0)
+                        worker.setUserCredentials(hostDetails.UserName, hostDetails.Password);
+                        if (null != hostDetails.DomainName && hostDetails.DomainName.Trim().Length != 0)
                         {
-                            worker.setDomainName(detailsBK.DomainName);
+                            worker.setDomainName(hostDetails.DomainName);
                         }
                         worker.updateStatus += new WorkerThread.updateStatusMessage(updateStatusText);
                         worker.connectionInit += new WorkerThread.ConnectionInitiated(connectionToDeviceInitiated);
@@ -2315,9 +2315,9 @@ namespace MSVMConfigTool
 
                         Thread thrd = new Thread(worker.startBackgroundWork);
                         thrd.Start();
-                        threadHash[detailsBK.HostName] = thrd;
-                        workerHash[detailsBK.HostName] = worker;
-                        GeneralUtil.vmHostList[str] = detailsBK;
+                        threadHash[hostDetails.HostName] = thrd;
+                        workerHash[hostDetails.HostName] = worker;
+                        GeneralUtil.vmHostList[str] = hostDetails;
 
 
                     }
@@ -2939,9 +2939,9 @@ namespace MSVMConfigTool
                 ManagementObjectSearcher search = new ManagementObjectSearcher(scope, query);
 
                 ManagementObject vmRef = null;
-                foreach (ManagementObject wmiRemDesk in search.Get())
+                foreach (ManagementObject mo in search.Get())
                 {
-                    vmRef = wmiRemDesk;
+                    vmRef = mo;
                     break;
                 }
                 // If no VM matches, vmRef stays null. This line then throws into the catch, which
@@ -3652,7 +3652,7 @@ namespace MSVMConfigTool
             ManagementBaseObject outParams = ImageManagementService.InvokeMethod("GetVirtualHardDiskSettingData", inParams, null);
             // Stays 0 when the host answers with a job (4096) or any other code. Only the
             // synchronous 0 result is parsed into vd.HardDiskData.
-            ulong diskState = 0;
+            ulong diskSize = 0;
             try
             {
                 if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
@@ -3678,8 +3678,8 @@ namespace MSVMConfigTool
                     // left, Substring throws into the catch.
                     vhdMaxIntSize = vhdSettingData.Substring(vhdSettingData.IndexOf("\"MaxInternalSize\""), 80);
                     vhdMaxIntSize = vhdMaxIntSize.Substring(vhdMaxIntSize.IndexOf("<VALUE>") + 7, vhdMaxIntSize.IndexOf("</VALUE>") - vhdMaxIntSize.IndexOf("<VALUE>") - 7);
-                    diskState = Convert.ToUInt64(vhdMaxIntSize);
-                    vd.HardDiskData.VmHardDiskSize = diskState;
+                    diskSize = Convert.ToUInt64(vhdMaxIntSize);
+                    vd.HardDiskData.VmHardDiskSize = diskSize;
 
                     string vhdName = vhdSettingData.Substring(vhdSettingData.IndexOf("\"ElementName\""));
                     vhdName = vhdName.Substring(vhdName.IndexOf("<VALUE>") + 7, vhdName.IndexOf("</VALUE>") - vhdName.IndexOf("<VALUE>") - 7);
@@ -3704,7 +3704,7 @@ namespace MSVMConfigTool
                     vd.HardDiskData.VmHardDiskType = diskType;
                     System.Diagnostics.Debug.WriteLine("Type   == " + vhdType);
 
-                    System.Diagnostics.Debug.WriteLine("diskStateString   == " + diskState);
+                    System.Diagnostics.Debug.WriteLine("diskStateString   == " + diskSize);
                 }
             }
             catch (Exception ex)
@@ -3712,7 +3712,7 @@ namespace MSVMConfigTool
                 updateStatusText("GVHSD4198227 : " + ex.Message);
                 Thread.Sleep(400);
             }
-            return diskState;
+            return diskSize;
         }
 
         public void ExpandVirtualHardDisk(VMHardDiskData vmhdd, ManagementScope scope ,VMData vd ,VMHostDetails vmhd)
@@ -4327,18 +4327,18 @@ namespace MSVMConfigTool
         {
             themePanel.BringToFront();
             themePanel.Visible = true;
-            if (tp != null) tp.Dispose();
-            tp = new System.Windows.Forms.Timer();
-            tp.Interval = 3000;
-            tp.Tick += new EventHandler(TimerEventProcessor);
-            tp.Start();
+            if (themePanelTimer != null) themePanelTimer.Dispose();
+            themePanelTimer = new System.Windows.Forms.Timer();
+            themePanelTimer.Interval = 3000;
+            themePanelTimer.Tick += new EventHandler(TimerEventProcessor);
+            themePanelTimer.Start();
         }
 
         private void TimerEventProcessor(Object myObject, EventArgs myEventArgs)
         {
             themePanel.SendToBack();
             themePanel.Visible = false;
-            tp.Stop();
+            themePanelTimer.Stop();
         }
 
         /// <summary>
