@@ -82,7 +82,7 @@ namespace MSVMConfigTool
         private Label configure_VM_Label;
         private Panel themePanel;
         private PictureBox pic_themeArrow;
-        private System.Windows.Forms.Timer tp;
+        private System.Windows.Forms.Timer themePanelTimer;
         /// <summary>
         /// Sent after ReleaseCapture, these make Windows treat a press as one on the title bar,
         /// which moves the borderless window.
@@ -292,7 +292,7 @@ namespace MSVMConfigTool
             this.hostVMTree.Size = new System.Drawing.Size(197, 415);
             this.hostVMTree.TabIndex = 2;
             this.hostVMTree.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.hostVMTree_DrawNode);
-            this.hostVMTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+            this.hostVMTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.hostVMTree_AfterSelect);
             this.hostVMTree.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.hostVMTree_NodeMouseClick);
             this.hostVMTree.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.hostVMTree_NodeMouseDoubleClick);
             // 
@@ -1189,8 +1189,7 @@ namespace MSVMConfigTool
         {
             if (this.InvokeRequired)
             { 
-                 Object[] objArray = new object[] { vmhd,EventArgs.Empty};
-                this.BeginInvoke(new EventHandler(dataRetrievalStartedHandler), objArray);
+                this.BeginInvoke(new EventHandler(dataRetrievalStartedHandler), new object[] { vmhd,EventArgs.Empty});
             }
         }
 
@@ -1256,8 +1255,7 @@ namespace MSVMConfigTool
         {
             if (this.InvokeRequired)
             {
-                Object[] objArray = new object[] {vmhd, EventArgs.Empty};
-               this.BeginInvoke(new EventHandler(populateDataEventHandler),objArray );
+               this.BeginInvoke(new EventHandler(populateDataEventHandler),new object[] {vmhd, EventArgs.Empty} );
                
             }
             else
@@ -1420,8 +1418,7 @@ namespace MSVMConfigTool
             pic_refresh.Enabled = true;
            if (this.InvokeRequired)
            {
-               Object[] objArray = new object[] { vmhd, EventArgs.Empty };
-               this.BeginInvoke(new EventHandler(refreshDataEventHandler), objArray);
+               this.BeginInvoke(new EventHandler(refreshDataEventHandler), new object[] { vmhd, EventArgs.Empty });
 
 
            }
@@ -1831,7 +1828,7 @@ namespace MSVMConfigTool
         /// node brings hostGUIComponent1 forward. A node without a Tag changes nothing. The cancel
         /// and settings handlers also call this directly with the selected node.
         /// </summary>
-        private void treeView1_AfterSelect(Object sender, TreeViewEventArgs e)
+        private void hostVMTree_AfterSelect(Object sender, TreeViewEventArgs e)
         {
 
             TreeNode treeNode = e.Node;
@@ -1955,13 +1952,13 @@ namespace MSVMConfigTool
 
             foreach (string key in newKeySet)
             {
-                String newKey = (String)key;
-                VMHostDetails virtualMachine = (VMHostDetails)newDetails[newKey];
+                String newKey = key;
+                VMHostDetails newHost = (VMHostDetails)newDetails[newKey];
                 
                 if (oldDetails.ContainsKey(newKey))
                 {
-                    VMHostDetails virtualMachineHost = (VMHostDetails)oldDetails[newKey];
-                    if (!(virtualMachineHost.UserName.Equals(virtualMachine.UserName) && virtualMachineHost.Password.Equals(virtualMachine.Password)))
+                    VMHostDetails oldHost = (VMHostDetails)oldDetails[newKey];
+                    if (!(oldHost.UserName.Equals(newHost.UserName) && oldHost.Password.Equals(newHost.Password)))
                     {
                         changedHosts.Add(newKey);
                         newHosts.Add(newKey);
@@ -2060,13 +2057,12 @@ namespace MSVMConfigTool
         {
             if (null!= hostVMTree && hostVMTree.Nodes.Count != 0)
             {
-                treeView1_AfterSelect(hostVMTree, new TreeViewEventArgs(hostVMTree.SelectedNode));
+                hostVMTree_AfterSelect(hostVMTree, new TreeViewEventArgs(hostVMTree.SelectedNode));
             }
             
             MethodInvoker mi = new MethodInvoker(delegate()
             {
-                ServerSettingsPanel sspObj = serverSettingsPanel;
-                if (!sspObj.isCancelled())
+                if (!serverSettingsPanel.isCancelled())
                 {
                     return;
                 }
@@ -2299,15 +2295,15 @@ namespace MSVMConfigTool
                     ArrayList newHostsList = (ArrayList)ht["newHosts"];
                     foreach (String str in newHostsList)
                     {
-                        VMHostDetails detailsBK = (VMHostDetails)newHostedSet[str];
+                        VMHostDetails hostDetails = (VMHostDetails)newHostedSet[str];
                         updateStatusText("Creating GUI for new Thread " + str);
                         WorkerThread worker = new WorkerThread();
-                        worker.setHostName(detailsBK.HostName);
+                        worker.setHostName(hostDetails.HostName);
                         worker.setNameSpace("root\\Virtualization");
-                        worker.setUserCredentials(detailsBK.UserName, detailsBK.Password);
-                        if (null != detailsBK.DomainName && detailsBK.DomainName.Trim().Length != 0)
+                        worker.setUserCredentials(hostDetails.UserName, hostDetails.Password);
+                        if (null != hostDetails.DomainName && hostDetails.DomainName.Trim().Length != 0)
                         {
-                            worker.setDomainName(detailsBK.DomainName);
+                            worker.setDomainName(hostDetails.DomainName);
                         }
                         worker.updateStatus += new WorkerThread.updateStatusMessage(updateStatusText);
                         worker.connectionInit += new WorkerThread.ConnectionInitiated(connectionToDeviceInitiated);
@@ -2319,9 +2315,9 @@ namespace MSVMConfigTool
 
                         Thread thrd = new Thread(worker.startBackgroundWork);
                         thrd.Start();
-                        threadHash[detailsBK.HostName] = thrd;
-                        workerHash[detailsBK.HostName] = worker;
-                        GeneralUtil.vmHostList[str] = detailsBK;
+                        threadHash[hostDetails.HostName] = thrd;
+                        workerHash[hostDetails.HostName] = worker;
+                        GeneralUtil.vmHostList[str] = hostDetails;
 
 
                     }
@@ -2856,13 +2852,13 @@ namespace MSVMConfigTool
         /// </summary>
         public void cancelConfiguration()
         {
-            treeView1_AfterSelect(hostVMTree,new TreeViewEventArgs(hostVMTree.SelectedNode));
+            hostVMTree_AfterSelect(hostVMTree,new TreeViewEventArgs(hostVMTree.SelectedNode));
         }
 
         /// <summary>
         /// Disables the tree, both panes and refresh while a change runs.
         /// </summary>
-        public void EisableAllCancelAndRefreshButtons(bool enable)
+        public void EnableAllCancelAndRefreshButtons(bool enable)
         {
             this.hostVMTree.Enabled = enable;
             configPanel.EnableAllControls(enable);
@@ -2922,12 +2918,11 @@ namespace MSVMConfigTool
         {
             try
             {
-                EisableAllCancelAndRefreshButtons(false);
+                EnableAllCancelAndRefreshButtons(false);
                 
                 
                 
-                String pcName = vd.Name;
-                updateStatusText("Configuring VM . . . " + pcName);
+                updateStatusText("Configuring VM . . . " + vd.Name);
                 WorkerThread worker = (WorkerThread)workerHash[vmhd.HostName];
                 ManagementScope scope=null;
                 if (worker.osNameFlag.IndexOf("2008") != -1 || ((worker.osNameFlag.IndexOf("2012") != -1) && (worker.osNameFlag.IndexOf("2012 R2") == -1)))
@@ -2944,9 +2939,9 @@ namespace MSVMConfigTool
                 ManagementObjectSearcher search = new ManagementObjectSearcher(scope, query);
 
                 ManagementObject vmRef = null;
-                foreach (ManagementObject wmiRemDesk in search.Get())
+                foreach (ManagementObject mo in search.Get())
                 {
-                    vmRef = wmiRemDesk;
+                    vmRef = mo;
                     break;
                 }
                 // If no VM matches, vmRef stays null. This line then throws into the catch, which
@@ -2993,7 +2988,7 @@ namespace MSVMConfigTool
             }
             catch (Exception exp)
             {
-                EisableAllCancelAndRefreshButtons(true);
+                EnableAllCancelAndRefreshButtons(true);
                 MessageWindow.getInstance().ShowMessage("Exception while executing applyConfiguration boot order " + exp.Message + exp.StackTrace);
             }
         }
@@ -3049,12 +3044,12 @@ namespace MSVMConfigTool
                 // 0x1000 (4096) means the host started an asynchronous job, and the new value is
                 // not read back. 0 means the change is done; the count is re-read into vd before
                 // the panel is refilled.
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     updateStatusText("CPU Count is successfully updated ");
                     Console.WriteLine("Modifying CPU started . . .  ");
                 }
-                else if ((uint)outParams["ReturnValue"] == 0)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     Console.WriteLine("CPU Count was modified successfully.");
                     updateStatusText("CPU Count was modified successfully.");
@@ -3162,12 +3157,12 @@ namespace MSVMConfigTool
                
 
 
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     Console.WriteLine("Modifying Boot Order started . . .  ");
                     updateStatusText("Boot order is successfully updated ");
                 }
-                else if ((uint)outParams["ReturnValue"] == 0)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     Console.WriteLine("Boot Order was modified successfully.");
                     updateStatusText("Boot order is successfully updated ");
@@ -3240,19 +3235,19 @@ namespace MSVMConfigTool
                     if (allocationPlan.Equals("Flexible"))
                     {
                         memSettingData["DynamicMemoryEnabled"] = true;
-                        memSettingData["VirtualQuantity"] = (string)ht["VirtualQuantity"].ToString();
-                        memSettingData["Limit"] = (string)ht["Limit"].ToString();
-                        memSettingData["TargetMemoryBuffer"] = (string)ht["TargetMemoryBuffer"].ToString();
+                        memSettingData["VirtualQuantity"] = ht["VirtualQuantity"].ToString();
+                        memSettingData["Limit"] = ht["Limit"].ToString();
+                        memSettingData["TargetMemoryBuffer"] = ht["TargetMemoryBuffer"].ToString();
                     }
                     else
                     {
                         memSettingData["DynamicMemoryEnabled"] = false;
-                        memSettingData["VirtualQuantity"] = (string)ht["VirtualQuantity"].ToString();
+                        memSettingData["VirtualQuantity"] = ht["VirtualQuantity"].ToString();
                     }
                 }
                 else
                 {
-                    memSettingData["VirtualQuantity"] = (string)ht["VirtualQuantity"].ToString();
+                    memSettingData["VirtualQuantity"] = ht["VirtualQuantity"].ToString();
                 
                     
                 }
@@ -3260,7 +3255,7 @@ namespace MSVMConfigTool
 
                
                 
-                memSettingData["VirtualQuantity"] = (string)ht["VirtualQuantity"].ToString();
+                memSettingData["VirtualQuantity"] = ht["VirtualQuantity"].ToString();
 
 
                 ManagementBaseObject inParams;
@@ -3286,12 +3281,12 @@ namespace MSVMConfigTool
 
 
                
-                if ((uint)outParams["ReturnValue"] == 0x1000u)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     Console.WriteLine("Modifying RAM started . . .  ");
                     updateStatusText("Modifying RAM started . . .  ");
                 }
-                else if ((uint)outParams["ReturnValue"] == 0u)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     Console.WriteLine("RAM was modified successfully.");
                     updateStatusText("RAM changes is successfully updated ");
@@ -3365,20 +3360,19 @@ namespace MSVMConfigTool
         /// </summary>
         public void applyPowerToVM(int targetState)
         {
-            EisableAllCancelAndRefreshButtons(false);
+            EnableAllCancelAndRefreshButtons(false);
             TreeNode treeNode = hostVMTree.SelectedNode;
             VMData vd = (VMData)(treeNode.Tag);
             if (targetState == -1)
             {
-                EisableAllCancelAndRefreshButtons(true);
+                EnableAllCancelAndRefreshButtons(true);
                 return;
             }
             if (this.InvokeRequired)
             {
 
                 PowerOperationDelegate d = new PowerOperationDelegate(performStateChangeOnVM);
-                object[] objArray = new object[] { vd, targetState };
-                this.BeginInvoke(d, objArray);
+                this.BeginInvoke(d, new object[] { vd, targetState });
             }
             else
             {
@@ -3406,7 +3400,7 @@ namespace MSVMConfigTool
                 string jobPath = (string)outParams["Job"];
 
                 int timeConsumed = 180000;
-                int currentPercentComplete = ((uint)outParams["ReturnValue"] == 0) ? 100 : 0;
+                int currentPercentComplete = ((uint)outParams["ReturnValue"] == ReturnCode.Completed) ? 100 : 0;
                 ManagementObject jobOb = null;
                 if (currentPercentComplete < 100)
                 {
@@ -3458,7 +3452,7 @@ namespace MSVMConfigTool
             }
             // Runs on every path, including failures, so the controls the caller disabled come
             // back.
-            this.Invoke(new MethodInvoker(delegate { EisableAllCancelAndRefreshButtons(true); }));
+            this.Invoke(new MethodInvoker(delegate { EnableAllCancelAndRefreshButtons(true); }));
         }
 
         /// <summary>
@@ -3517,11 +3511,11 @@ namespace MSVMConfigTool
                 }
                 catch (Exception ex)
                 {
-                    EisableAllCancelAndRefreshButtons(true);
+                    EnableAllCancelAndRefreshButtons(true);
                     MessageWindow.getInstance().ShowMessage("Exception while trying to apply configuration " + ex.Message + ex.StackTrace);
                 }
             }
-            EisableAllCancelAndRefreshButtons(true);
+            EnableAllCancelAndRefreshButtons(true);
         }
 
         /// <summary>
@@ -3543,20 +3537,20 @@ namespace MSVMConfigTool
             Vhdx = 3
         }
 
-        public void ConvertVirtualHardDisk(VMHardDiskData vd, ManagementScope scope , VMData vd1)
+        public void ConvertVirtualHardDisk(VMHardDiskData vmhdd, ManagementScope scope , VMData vd)
         {
             ManagementObject ImageManagementService = Utility.GetServiceObject(scope, "Msvm_ImageManagementService");
             ManagementPath mPath = new ManagementPath("Msvm_VirtualHardDiskSettingData");
-            updateStatusText("Backing Up the Virtual Hard Disk..." + vd1.GuestOSName);
+            updateStatusText("Backing Up the Virtual Hard Disk..." + vd.GuestOSName);
             // The target folder is the location up to the file name, so VmHardDiskFileName must
             // occur inside VmHardDiskLocation. The new base name is NewBackUpName up to its first
             // dot.
-            string destinationPath = vd.VmHardDiskLocation.Substring(0, vd.VmHardDiskLocation.IndexOf(vd.VmHardDiskFileName));
-            string[] strArr = vd.NewBackUpName.Split('.');
+            string destinationPath = vmhdd.VmHardDiskLocation.Substring(0, vmhdd.VmHardDiskLocation.IndexOf(vmhdd.VmHardDiskFileName));
+            string[] strArr = vmhdd.NewBackUpName.Split('.');
             // Example for format 2: location "D:\VMs\a.vhd", file name "a.vhd" and backup name
             // "b.vhd" give "D:\VMs\b.Vhd". Format 0 adds no extension. Any other format leaves
             // destinationPath as the bare folder.
-            switch (vd.VmHardDiskFormat)
+            switch (vmhdd.VmHardDiskFormat)
             {
                 case 0:
                     destinationPath = destinationPath + strArr[0];
@@ -3569,17 +3563,17 @@ namespace MSVMConfigTool
                     break;
             }            
             ManagementBaseObject inParams;
-            if (vd1.HostName.IndexOf("2008") != -1 || (((vd1.HostName.IndexOf("2012") != -1) && (vd1.HostName.IndexOf("2012 R2")) == -1)))
+            if (vd.HostName.IndexOf("2008") != -1 || (((vd.HostName.IndexOf("2012") != -1) && (vd.HostName.IndexOf("2012 R2")) == -1)))
             {
                 // On these hosts the copy is made as a dynamic disk.
                 inParams = ImageManagementService.GetMethodParameters("ConvertVirtualHardDisk");
-                inParams["SourcePath"] = vd.VmHardDiskLocation;
+                inParams["SourcePath"] = vmhdd.VmHardDiskLocation;
                 inParams["DestinationPath"] = destinationPath;
                 DiskType diskType = (DiskType)Enum.Parse(typeof(DiskType), "Dynamic", true);
                 inParams["Type"] = diskType;
                 ManagementBaseObject outParams = ImageManagementService.InvokeMethod("ConvertVirtualHardDisk", inParams, null);
                 uint errorCode = (uint)outParams["ReturnValue"];
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     MessageWindow.getInstance().ShowMessage("This will take few minutes \n Please wait......");
                     if (Utility.JobCompleted(outParams, scope))
@@ -3604,24 +3598,24 @@ namespace MSVMConfigTool
                 ManagementClass mgmtObj = new ManagementClass(scope, mPath, null);
                 ManagementObject moCreateVhd = mgmtObj.CreateInstance();
                 moCreateVhd["Path"] = destinationPath;
-                moCreateVhd["Type"] = vd.VmHardDiskType;               
-                moCreateVhd["Format"] = vd.VmHardDiskFormat;
+                moCreateVhd["Type"] = vmhdd.VmHardDiskType;               
+                moCreateVhd["Format"] = vmhdd.VmHardDiskFormat;
                 moCreateVhd["ParentPath"] = null;
                 // VmHardDiskSize is already in bytes, as the expand path reads it.
-                moCreateVhd["MaxInternalSize"] = vd.VmHardDiskSize;
+                moCreateVhd["MaxInternalSize"] = vmhdd.VmHardDiskSize;
                 moCreateVhd["BlockSize"] = 0;
                 moCreateVhd["LogicalSectorSize"] = 0;
                 moCreateVhd["PhysicalSectorSize"] = 0;
                 inParams = ImageManagementService.GetMethodParameters("ConvertVirtualHardDisk");
-                inParams["SourcePath"] = vd.VmHardDiskLocation;
+                inParams["SourcePath"] = vmhdd.VmHardDiskLocation;
                 inParams["VirtualDiskSettingData"] = moCreateVhd.GetText(TextFormat.WmiDtd20);
                 ManagementBaseObject outParams = ImageManagementService.InvokeMethod("ConvertVirtualHardDisk", inParams, null);
                 uint errorCode = (uint)outParams["ReturnValue"];
-                if (0 == errorCode)
+                if (ReturnCode.Completed == errorCode)
                 {
                     Console.WriteLine("{0} was converted successfully.", inParams["SourcePath"]);
                 }
-                else if (4096 == errorCode)
+                else if (ReturnCode.Started == errorCode)
                 {
                     MessageWindow.getInstance().ShowMessage("This will take few minutes \n Please wait......");
                     if (Utility.JobCompleted(outParams, scope))
@@ -3658,10 +3652,10 @@ namespace MSVMConfigTool
             ManagementBaseObject outParams = ImageManagementService.InvokeMethod("GetVirtualHardDiskSettingData", inParams, null);
             // Stays 0 when the host answers with a job (4096) or any other code. Only the
             // synchronous 0 result is parsed into vd.HardDiskData.
-            ulong diskState = 0;
+            ulong diskSize = 0;
             try
             {
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
                     if (Utility.JobCompleted(outParams, scope))
                     {
@@ -3672,7 +3666,7 @@ namespace MSVMConfigTool
                         Console.WriteLine("GetVirtualHardDiskSettingData was not successful.");
                     }
                 }
-                else if ((uint)outParams["ReturnValue"] == 0)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     string vhdSettingData = outParams["SettingData"].ToString();
                     System.Diagnostics.Debug.WriteLine(vhdSettingData);
@@ -3684,8 +3678,8 @@ namespace MSVMConfigTool
                     // left, Substring throws into the catch.
                     vhdMaxIntSize = vhdSettingData.Substring(vhdSettingData.IndexOf("\"MaxInternalSize\""), 80);
                     vhdMaxIntSize = vhdMaxIntSize.Substring(vhdMaxIntSize.IndexOf("<VALUE>") + 7, vhdMaxIntSize.IndexOf("</VALUE>") - vhdMaxIntSize.IndexOf("<VALUE>") - 7);
-                    diskState = Convert.ToUInt64(vhdMaxIntSize);
-                    vd.HardDiskData.VmHardDiskSize = diskState;
+                    diskSize = Convert.ToUInt64(vhdMaxIntSize);
+                    vd.HardDiskData.VmHardDiskSize = diskSize;
 
                     string vhdName = vhdSettingData.Substring(vhdSettingData.IndexOf("\"ElementName\""));
                     vhdName = vhdName.Substring(vhdName.IndexOf("<VALUE>") + 7, vhdName.IndexOf("</VALUE>") - vhdName.IndexOf("<VALUE>") - 7);
@@ -3710,7 +3704,7 @@ namespace MSVMConfigTool
                     vd.HardDiskData.VmHardDiskType = diskType;
                     System.Diagnostics.Debug.WriteLine("Type   == " + vhdType);
 
-                    System.Diagnostics.Debug.WriteLine("diskStateString   == " + diskState);
+                    System.Diagnostics.Debug.WriteLine("diskStateString   == " + diskSize);
                 }
             }
             catch (Exception ex)
@@ -3718,7 +3712,7 @@ namespace MSVMConfigTool
                 updateStatusText("GVHSD4198227 : " + ex.Message);
                 Thread.Sleep(400);
             }
-            return diskState;
+            return diskSize;
         }
 
         public void ExpandVirtualHardDisk(VMHardDiskData vmhdd, ManagementScope scope ,VMData vd ,VMHostDetails vmhd)
@@ -3750,7 +3744,7 @@ namespace MSVMConfigTool
             ManagementBaseObject outParams = ImageManagementService.InvokeMethod(resizeMethod, inParams, null);
             // Only a 4096 (job started) result is followed up. The panel is refilled once that job
             // finishes.
-            if ((uint)outParams["ReturnValue"] == 0x1000)
+            if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
             {
                 if (Utility.JobCompleted(outParams, scope))
                 {                    
@@ -3797,14 +3791,14 @@ namespace MSVMConfigTool
                 Thread thrd = new Thread(IsJobCompleted);
                 thrd.Start(argArray);
 
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
 
                     Console.WriteLine("Configuration Operation Started ");
                     updateStatusText("Configuration Operation Started ");
                     MessageWindow.getInstance().ShowMessage("VM powered off. Perform the configuration change now");
                 }
-                else if ((uint)outParams["ReturnValue"] == 0)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     Console.WriteLine("State of Virtual machine was changed successfully.", vd.Name);
                     updateStatusText("State of Virtual machine was changed successfully");
@@ -3813,7 +3807,7 @@ namespace MSVMConfigTool
             }
             catch (Exception exp)
             {
-                EisableAllCancelAndRefreshButtons(true);
+                EnableAllCancelAndRefreshButtons(true);
                 MessageWindow.getInstance().ShowMessage("There was a problem performing the operation . . . "+exp.Message+exp.StackTrace);
             }
         }
@@ -3874,13 +3868,13 @@ namespace MSVMConfigTool
                 // as a 4096 one.
                 Thread thrd = new Thread(IsJobCompleted);
                 thrd.Start(argArray);
-                if ((uint)outParams["ReturnValue"] == 0x1000)
+                if ((uint)outParams["ReturnValue"] == ReturnCode.Started)
                 {
 
                     Console.WriteLine("Configuration Operation Started ");
                     updateStatusText("Configuration Operation Started ");
                 }
-                else if ((uint)outParams["ReturnValue"] == 0)
+                else if ((uint)outParams["ReturnValue"] == ReturnCode.Completed)
                 {
                     Console.WriteLine("State of Virtual machine was changed successfully.", vd.Name);
                     updateStatusText("State of Virtual machine was changed successfully");
@@ -3888,7 +3882,7 @@ namespace MSVMConfigTool
             }
             catch (Exception)
             {
-                EisableAllCancelAndRefreshButtons(true);
+                EnableAllCancelAndRefreshButtons(true);
                 updateStatusText("There was a problem performing the operation . . . ");
             }
         }
@@ -4043,8 +4037,7 @@ namespace MSVMConfigTool
             vmConfigTree.Nodes.Clear();
             TreeNode treeNode=hostVMTree.SelectedNode;
             VMData vmData=(VMData)treeNode.Tag;
-            String ostype = vmData.GuestOSName;
-            TreeNode topNode = new TreeNode(ostype);
+            TreeNode topNode = new TreeNode(vmData.GuestOSName);
             topNode.Tag = vmData;
             TreeNode powerNode = new TreeNode("Power Operations");
             TreeNode bootOrderNode = new TreeNode("Boot Order");
@@ -4119,7 +4112,7 @@ namespace MSVMConfigTool
             hostVMTree.SelectedNode = previousSelectedNode;
             splitContainer1.Panel1.Controls.SetChildIndex(this.treeHolderTablePanel, 0);
             vmConfigBool = false;
-            treeView1_AfterSelect(hostVMTree, new TreeViewEventArgs(previousSelectedNode));
+            hostVMTree_AfterSelect(hostVMTree, new TreeViewEventArgs(previousSelectedNode));
         }
 
 
@@ -4163,7 +4156,7 @@ namespace MSVMConfigTool
             }
         }
         /// <summary>
-        /// Same title-bar drag as MainForm_MouseDown; 0x2 is HT_CAPTION.
+        /// Same title-bar drag as MainForm_MouseDown.
         /// </summary>
         private void TopHeadingPanel_MouseDown(object sender, MouseEventArgs e)
         {
@@ -4171,7 +4164,7 @@ namespace MSVMConfigTool
             {
 
                 ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, 0x2, 0);
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
 
@@ -4334,18 +4327,18 @@ namespace MSVMConfigTool
         {
             themePanel.BringToFront();
             themePanel.Visible = true;
-            if (tp != null) tp.Dispose();
-            tp = new System.Windows.Forms.Timer();
-            tp.Interval = 3000;
-            tp.Tick += new EventHandler(TimerEventProcessor);
-            tp.Start();
+            if (themePanelTimer != null) themePanelTimer.Dispose();
+            themePanelTimer = new System.Windows.Forms.Timer();
+            themePanelTimer.Interval = 3000;
+            themePanelTimer.Tick += new EventHandler(TimerEventProcessor);
+            themePanelTimer.Start();
         }
 
         private void TimerEventProcessor(Object myObject, EventArgs myEventArgs)
         {
             themePanel.SendToBack();
             themePanel.Visible = false;
-            tp.Stop();
+            themePanelTimer.Stop();
         }
 
         /// <summary>
@@ -4354,12 +4347,12 @@ namespace MSVMConfigTool
         /// </summary>
         public void ChangeTheme(int r,int g ,int b)
         {
-            this.HeaderPanel.BackColor = Color.FromArgb((int)((byte)(r)), (int)((byte)(g)), (int)((byte)(b)));
+            this.HeaderPanel.BackColor = Color.FromArgb((byte)r, (byte)g, (byte)b);
             configPanel.changeButtonColors(r, g, b);
             MessageWindow.getInstance().setButtonColor(r, g, b);
             MessageWindow.getInstance().setBackGroundColorForPanel(r,g,b);
             WD.setThemeColor(r, g, b);
-            themePanel.BackColor= Color.FromArgb((int)((byte)(r)), (int)((byte)(g)), (int)((byte)(b)));
+            themePanel.BackColor= Color.FromArgb((byte)r, (byte)g, (byte)b);
             themePanel.SendToBack();
             themePanel.Visible = false;
             GeneralUtil.colorRed = Convert.ToUInt32(r);
