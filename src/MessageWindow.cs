@@ -74,12 +74,12 @@ namespace MSVMConfigTool
 
         public void setButtonColor(int r, int g, int b)
         {
-            okButton.changeFillColor(Color.FromArgb((int)((byte)(r)), (int)((byte)(g)), (int)((byte)(b))));
+            okButton.changeFillColor(Color.FromArgb((byte)r, (byte)g, (byte)b));
         }
 
         public void setBackGroundColorForPanel(int r, int g, int b)
         {
-            headerPanel.BackColor = Color.FromArgb((int)((byte)(r)), (int)((byte)(g)), (int)((byte)(b)));
+            headerPanel.BackColor = Color.FromArgb((byte)r, (byte)g, (byte)b);
         }
 
         private void okButton_Click(object sender, EventArgs e)

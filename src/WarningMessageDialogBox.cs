@@ -45,7 +45,7 @@ namespace MSVMConfigTool
 
         public void setThemeColor(int r, int g, int b)
         {
-            Color c = Color.FromArgb((int)((byte)(r)), (int)((byte)(g)), (int)((byte)(b)));
+            Color c = Color.FromArgb((byte)r, (byte)g, (byte)b);
             headerPanel.BackColor = c;
             yesButton.changeFillColor(c);
             noButton.changeFillColor(c);
