@@ -23,7 +23,7 @@ namespace MSVMConfigTool {
             // Derived from the current Font, so a Font set later in the designer does not change
             // boldFont.
             boldFont = new Font(Font, FontStyle.Bold);
-            normalFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            normalFont = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
         }
 
         public new bool Enabled {
