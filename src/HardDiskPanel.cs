@@ -192,7 +192,7 @@ namespace MSVMConfigTool
         {
             if (bytes >= Size1G)
             {
-                return (bytes / 1073741824.0).ToString("0.##") + " GB";
+                return (bytes / (double) Size1G).ToString("0.##") + " GB";
             }
             return (bytes / 1048576.0).ToString("0.##") + " MB";
         }
