@@ -100,7 +100,7 @@ namespace MSVMConfigTool
         protected override void OnPaintBackground(PaintEventArgs e)
         {
             base.OnPaintBackground(e);
-            Graphics gp = e.Graphics;
+            Graphics g = e.Graphics;
 
             Pen borderPen = new Pen(System.Drawing.Color.Black);
 
@@ -223,7 +223,7 @@ namespace MSVMConfigTool
             // current size, flags and radii.
             RoundedBorderPanel.replaceRegion(this, gpLabel);
             using (SolidBrush backBrush = new SolidBrush(this.BackColor))
-                gp.FillPath(
+                g.FillPath(
                     backBrush,
                     gpLabel);
             gpLabel.Dispose();
