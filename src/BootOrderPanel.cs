@@ -71,7 +71,7 @@ namespace MSVMConfigTool
         /// Creates one shared panel on first call. The public constructor still allows separate
         /// instances.
         /// </summary>
-        public static BootOrderPanel getIntance()
+        public static BootOrderPanel getInstance()
         {
             if (bootOrderPanel == null)
             {
