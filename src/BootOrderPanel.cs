@@ -119,18 +119,18 @@ namespace MSVMConfigTool
         public void addRows()
         {
             this.dataGridView1.Rows.Clear();
-            DataGridViewRow dataGridViewRow = new DataGridViewRow {
+            DataGridViewRow row1 = new DataGridViewRow {
                 Height = 0x23
             };
-            DataGridViewTextBoxCell item = new DataGridViewTextBoxCell {
+            DataGridViewTextBoxCell cell1 = new DataGridViewTextBoxCell {
                 Value = "0"
             };
-            DataGridViewTextBoxCell textForEntry = this.getTextForEntry(this.bootOrder[0]);
-            item.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            textForEntry.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            dataGridViewRow.Cells.Add(item);
-            dataGridViewRow.Cells.Add(textForEntry);
-            this.dataGridView1.Rows.Add(dataGridViewRow);
+            DataGridViewTextBoxCell cell2 = this.getTextForEntry(this.bootOrder[0]);
+            cell1.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            cell2.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            row1.Cells.Add(cell1);
+            row1.Cells.Add(cell2);
+            this.dataGridView1.Rows.Add(row1);
             DataGridViewTextBoxCell cell3 = new DataGridViewTextBoxCell {
                 Value = "1"
             };
@@ -197,20 +197,20 @@ namespace MSVMConfigTool
                 // The last row cannot move down, so the click does nothing there.
                 if (index != (this.dataGridView1.Rows.Count - 1))
                 {
-                    DataGridViewRow dataGridViewRow = this.dataGridView1.Rows[index];
+                    DataGridViewRow row1 = this.dataGridView1.Rows[index];
                     DataGridViewRow row2 = this.dataGridView1.Rows[index + 1];
-                    DataGridViewTextBoxCell item = (DataGridViewTextBoxCell) dataGridViewRow.Cells[0];
+                    DataGridViewTextBoxCell cell1 = (DataGridViewTextBoxCell) row1.Cells[0];
                     DataGridViewTextBoxCell cell2 = (DataGridViewTextBoxCell) row2.Cells[0];
                     // Only the order numbers in column 0 are swapped before the row moves. Column
                     // 0 therefore keeps reading 0..3 from top to bottom, while the device text
                     // travels with the row.
-                    string str = item.Value.ToString();
-                    item.Value = cell2.Value;
+                    string str = cell1.Value.ToString();
+                    cell1.Value = cell2.Value;
                     cell2.Value = str;
                     // The row is removed and reinserted one place lower, then reselected, so
                     // repeated clicks keep moving the same device.
-                    this.dataGridView1.Rows.Remove(dataGridViewRow);
-                    this.dataGridView1.Rows.Insert(index + 1, dataGridViewRow);
+                    this.dataGridView1.Rows.Remove(row1);
+                    this.dataGridView1.Rows.Insert(index + 1, row1);
                     this.dataGridView1.Rows[index + 1].Selected = true;
                 }
             }
@@ -228,15 +228,15 @@ namespace MSVMConfigTool
                 // Row 0 cannot move up, so the click does nothing there.
                 if (index != 0)
                 {
-                    DataGridViewRow dataGridViewRow = this.dataGridView1.Rows[index];
+                    DataGridViewRow row1 = this.dataGridView1.Rows[index];
                     DataGridViewRow row2 = this.dataGridView1.Rows[index - 1];
-                    DataGridViewTextBoxCell item = (DataGridViewTextBoxCell) dataGridViewRow.Cells[0];
+                    DataGridViewTextBoxCell cell1 = (DataGridViewTextBoxCell) row1.Cells[0];
                     DataGridViewTextBoxCell cell2 = (DataGridViewTextBoxCell) row2.Cells[0];
-                    string str = item.Value.ToString();
-                    item.Value = cell2.Value;
+                    string str = cell1.Value.ToString();
+                    cell1.Value = cell2.Value;
                     cell2.Value = str;
-                    this.dataGridView1.Rows.Remove(dataGridViewRow);
-                    this.dataGridView1.Rows.Insert(index - 1, dataGridViewRow);
+                    this.dataGridView1.Rows.Remove(row1);
+                    this.dataGridView1.Rows.Insert(index - 1, row1);
                     this.dataGridView1.Rows[index - 1].Selected = true;
                 }
             }
@@ -727,15 +727,15 @@ namespace MSVMConfigTool
         {
             // Fixed at four entries to match the four rows addRows builds. A grid with more than
             // four rows would overrun this array.
-            short[] numArray = new short[4];
+            short[] order = new short[4];
             for (int i = 0; i < this.dataGridView1.Rows.Count; i++)
             {
                 // Column 1 holds the device text and deviceID maps it back to "0".."3". Row i is
                 // boot position i, so the result lists device numbers in boot order. Text with no
                 // key gives a null lookup, which Convert.ToInt16 turns into 0.
-                numArray[i] = Convert.ToInt16(this.deviceID[((DataGridViewTextBoxCell) this.dataGridView1.Rows[i].Cells[1]).Value.ToString()]);
+                order[i] = Convert.ToInt16(this.deviceID[((DataGridViewTextBoxCell) this.dataGridView1.Rows[i].Cells[1]).Value.ToString()]);
             }
-            return numArray;
+            return order;
         }
 
         private void paintDataGridViewBoundary(object sender, DataGridViewCellPaintingEventArgs e)
@@ -760,10 +760,10 @@ namespace MSVMConfigTool
                 // Both gradient colours are equal, so the header fill is a flat grey.
                 LinearGradientBrush brush = new LinearGradientBrush(e.CellBounds, Color.FromArgb(220, 220, 220), Color.FromArgb(220, 220, 220), LinearGradientMode.Vertical);
                 graphics.FillRectangle(brush, e.CellBounds);
-                SizeF ef = graphics.MeasureString(column.HeaderText, font);
+                SizeF textSize = graphics.MeasureString(column.HeaderText, font);
                 // The vertical position is not offset by CellBounds.Y, so it is centred relative
                 // to the top of the grid.
-                Point point = new Point(e.CellBounds.X + (((int) (e.CellBounds.Width - ef.Width)) / 2), ((int) (e.CellBounds.Height - ef.Height)) / 2);
+                Point point = new Point(e.CellBounds.X + (((int) (e.CellBounds.Width - textSize.Width)) / 2), ((int) (e.CellBounds.Height - textSize.Height)) / 2);
                 graphics.DrawString(column.HeaderText, font, new SolidBrush(Color.FromArgb(40, 40, 40)), point);
             }
             catch (Exception exception)
@@ -789,20 +789,20 @@ namespace MSVMConfigTool
                 {
                     graphics.FillRectangle(new SolidBrush(Color.FromArgb(0xf5, 0xf5, 0xf5)), e.CellBounds);
                 }
-                SizeF ef = graphics.MeasureString(cell.Value.ToString(), font);
+                SizeF textSize = graphics.MeasureString(cell.Value.ToString(), font);
                 Console.WriteLine("paintRows :: e.ColumnIndex :: " + e.ColumnIndex + " Row Index :: " + e.RowIndex);
                 Point point = new Point();
                 if (e.ColumnIndex == 0)
                 {
                     // Column 0 text is centred. For example, a cell 100 wide with text 40 wide
                     // starts the text at X + 30.
-                    point = new Point(e.CellBounds.X + (((int) (e.CellBounds.Width - ef.Width)) / 2), e.CellBounds.Y + (((int) (e.CellBounds.Height - ef.Height)) / 2));
+                    point = new Point(e.CellBounds.X + (((int) (e.CellBounds.Width - textSize.Width)) / 2), e.CellBounds.Y + (((int) (e.CellBounds.Height - textSize.Height)) / 2));
                 }
                 else
                 {
                     // Column 1 text starts 40 pixels in, to clear the icon. The 20x20 icon sits 7
                     // pixels from the top of a 35-pixel row, which leaves 8 pixels below it.
-                    point = new Point(e.CellBounds.X + 40, e.CellBounds.Y + (((int) (e.CellBounds.Height - ef.Height)) / 2));
+                    point = new Point(e.CellBounds.X + 40, e.CellBounds.Y + (((int) (e.CellBounds.Height - textSize.Height)) / 2));
                     graphics.DrawImage(this.getImageForText(cell.Value.ToString()), new Rectangle(new Point(e.CellBounds.X + 2, e.CellBounds.Y + 7), new Size(20, 20)));
                 }
                 graphics.DrawString(cell.Value.ToString(), font, new SolidBrush(Color.FromArgb(40, 40, 40)), point);
