@@ -43,14 +43,14 @@ namespace MSVMConfigTool
 		private void InitializeComponent()
 		{
 			this.SuspendLayout();
-			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NumberedTextBox_KeyPress);
-			this.Validating += new System.ComponentModel.CancelEventHandler(NumberedTextBox_Validating);
+			this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(NumericalTextBox_KeyPress);
+			this.Validating += new System.ComponentModel.CancelEventHandler(NumericalTextBox_Validating);
 			this.ResumeLayout(false);
 		}
 
 		#endregion
 
-		private void NumberedTextBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) 
+		private void NumericalTextBox_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) 
 		{
 			// Only digit characters and backspace get through; any other key beeps and is dropped.
 			// Pasted text bypasses this filter, so Validating still checks the format.
@@ -65,7 +65,7 @@ namespace MSVMConfigTool
 		/// Accepts 0 to 65535. An empty box is allowed, and any other non-numeric text cancels
 		/// validation so focus stays in the box.
 		/// </summary>
-		private void NumberedTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e) 
+		private void NumericalTextBox_Validating(object sender, System.ComponentModel.CancelEventArgs e) 
 		{
 			int val = 0;
 			try 
