@@ -15,7 +15,7 @@ namespace MSVMConfigTool {
 		private bool mouseOver = false;
 		public ImageRadioButton()
 		{
-			CheckedChanged += new EventHandler(RadioButton_CheckedChanagedHandler);
+			CheckedChanged += new EventHandler(RadioButton_CheckedChangedHandler);
 		}
 
 		public Image NormalIcon {
@@ -48,7 +48,7 @@ namespace MSVMConfigTool {
 			}
 		}
 
-		private void RadioButton_CheckedChanagedHandler(Object sender, EventArgs e) {
+		private void RadioButton_CheckedChangedHandler(Object sender, EventArgs e) {
 			
 		}
 
