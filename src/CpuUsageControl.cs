@@ -228,13 +228,13 @@ namespace MSVMConfigTool
 
             // Each bar stands for 6.67 percent. 100 gives 14.99, so the loop draws 15 bars; 50
             // gives 7.5 and draws 8.
-            double yu = Convert.ToDouble(this.usage) / 6.67;
+            double bars = Convert.ToDouble(this.usage) / 6.67;
             // Any usage above zero shows at least one bar, and zero shows none.
             if (this.usage > 0 && this.usage < 6.67)
-                yu = 1;
+                bars = 1;
 
             using (System.Drawing.SolidBrush lineBrush = new System.Drawing.SolidBrush(lineColor))
-            for (int i = 0; i < yu; i++)
+            for (int i = 0; i < bars; i++)
             {
                 // Each column is Width/2-2 wide. At a width of 27 they cover x 2 to 12 and 15 to
                 // 25, leaving a gap in the middle.
