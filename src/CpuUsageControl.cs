@@ -408,13 +408,13 @@ namespace MSVMConfigTool
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.cpuRunTimeControl1.BackColor = System.Drawing.Color.FromArgb(250, 250, 250);
-            this.cpuRunTimeControl1.Guest = ((ulong)(0ul));
-            this.cpuRunTimeControl1.HyperV = ((ulong)(0ul));
+            this.cpuRunTimeControl1.Guest = 0ul;
+            this.cpuRunTimeControl1.HyperV = 0ul;
             this.cpuRunTimeControl1.Location = new System.Drawing.Point(53, 7);
             this.cpuRunTimeControl1.Name = "cpuRunTimeControl1";
             this.cpuRunTimeControl1.Size = new System.Drawing.Size(237, 47);
             this.cpuRunTimeControl1.TabIndex = 3;
-            this.cpuRunTimeControl1.Usage = ((ulong)(0ul));
+            this.cpuRunTimeControl1.Usage = 0ul;
             // 
             // CpuUsageControl
             // 
