@@ -10,7 +10,7 @@ namespace MSVMConfigTool
     /// <summary>
     /// Hard disk pane: shows the VM's virtual hard disk and expands it or backs it up under a new
     /// name. The choice is written into vd.HardDiskData and the host's credentials are asked for in
-    /// cUs, whose OK raises validateScope.
+    /// credentialsDialog, whose OK raises validateScope.
     /// </summary>
     public class HardDiskPanel : UserControl
     {
@@ -18,7 +18,7 @@ namespace MSVMConfigTool
         /// 2^30 bytes, as in MainForm.
         /// </summary>
         private const ulong Size1G = 1073741824UL;
-        public CredentialsDialog cUs = new CredentialsDialog();
+        public CredentialsDialog credentialsDialog = new CredentialsDialog();
         private WarningMessageDialogBox WD = new WarningMessageDialogBox();
         private VMHostDetails vmhd = null;
         private VMData vd = null;
@@ -81,11 +81,11 @@ namespace MSVMConfigTool
         {
             this.InitializeComponent();
             this.WD.applyConfig += new WarningMessageDialogBox.yesButtonClicked(this.AcceptedWarning);
-            this.cUs.okClicked += new CredentialsDialog.OkButtonClicked(this.CredentialsEntered);
+            this.credentialsDialog.okClicked += new CredentialsDialog.OkButtonClicked(this.CredentialsEntered);
         }
 
         /// <summary>
-        /// On Yes the choice goes into vd.HardDiskData and cUs asks for the host's credentials.
+        /// On Yes the choice goes into vd.HardDiskData and credentialsDialog asks for the host's credentials.
         /// </summary>
         public void AcceptedWarning(int i)
         {
@@ -102,8 +102,8 @@ namespace MSVMConfigTool
                     this.vd.HardDiskData.ForExtend = false;
                     this.vd.HardDiskData.NewBackUpName = this.txt_BackUpName.TextBoxText.Trim();
                 }
-                this.cUs.setUserName(this.vmhd.UserName);
-                this.cUs.ShowDialog();
+                this.credentialsDialog.setUserName(this.vmhd.UserName);
+                this.credentialsDialog.ShowDialog();
             }
         }
 
@@ -159,7 +159,7 @@ namespace MSVMConfigTool
                 this.cancelButton.changeFillColor(Color.FromArgb(r, g, b));
             }
             this.WD.setThemeColor(r, g, b);
-            this.cUs.setThemeColor(r, g, b);
+            this.credentialsDialog.setThemeColor(r, g, b);
             this.lbl_HardDisk.TopColor = Color.FromArgb(r, g, b);
             this.lbl_HardDisk.BottomColor = Color.FromArgb(r, g, b);
         }

@@ -2869,7 +2869,7 @@ namespace MSVMConfigTool
 
         /// <summary>
         /// Checks the given credentials by connecting the worker's scope. On success the
-        /// hardDiskPanel1.cUs dialog is closed and the hard-disk change (configTag 4) is applied. A
+        /// hardDiskPanel1.credentialsDialog is closed and the hard-disk change (configTag 4) is applied. A
         /// failed connection shows the error and applies nothing.
         /// </summary>
         public void validateScope(VMHostDetails vmhd,VMData vd,string userName, string passWord)
@@ -2894,7 +2894,7 @@ namespace MSVMConfigTool
                     try
                     {
                         scope.Connect();
-                        hardDiskPanel1.cUs.Close();
+                        hardDiskPanel1.credentialsDialog.Close();
                         applyConfiguration(vmhd,vd,4);
                        
                     }

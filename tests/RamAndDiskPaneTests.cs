@@ -155,7 +155,7 @@ namespace MSVMConfigTool.Tests
 			HardDiskPanel pane = new HardDiskPanel();
 			using (Form f = Host(pane))
 			using (Form wd = Field<Form>(pane, "WD"))
-			using (pane.cUs)
+			using (pane.credentialsDialog)
 			{
 				pane.setHardDiskValues(vmhd, vd);
 				Assert.Equal("D:\\VMs\\web01.vhdx", Field<Label>(pane, "lbl_LocationValue").Text);
@@ -171,9 +171,9 @@ namespace MSVMConfigTool.Tests
 				int applied = 0;
 				pane.applyConfiguration += (h, v, t) => applied++;
 				// As MainForm.validateScope does once the scope connects.
-				pane.validateScope += (h, v, u, p) => { raisedVm = v; user = u; password = p; pane.cUs.Close(); };
+				pane.validateScope += (h, v, u, p) => { raisedVm = v; user = u; password = p; pane.credentialsDialog.Close(); };
 				Action<Form> typePassword = d => Field<TextBoxUserControl>(d, "passwdTextBox").TextBoxText = "s3cret";
-				using (PressInTurn(wd, "Yes", null, pane.cUs, "OK", typePassword))
+				using (PressInTurn(wd, "Yes", null, pane.credentialsDialog, "OK", typePassword))
 				{
 					Click(pane, "applyButton");
 				}
@@ -183,7 +183,7 @@ namespace MSVMConfigTool.Tests
 				Assert.Same(vd, raisedVm);
 				Assert.Equal("admin", user);
 				Assert.Equal("s3cret", password);
-				Assert.False(pane.cUs.Visible);
+				Assert.False(pane.credentialsDialog.Visible);
 				Assert.Equal(0, applied);
 			}
 		}
@@ -198,7 +198,7 @@ namespace MSVMConfigTool.Tests
 			MessageWindow mw = MessageWindow.getInstance();
 			using (Form f = Host(pane))
 			using (Form wd = Field<Form>(pane, "WD"))
-			using (pane.cUs)
+			using (pane.credentialsDialog)
 			{
 				pane.setHardDiskValues(vmhd, vd);
 				Click(pane, "EditButton");
@@ -227,15 +227,15 @@ namespace MSVMConfigTool.Tests
 			HardDiskPanel pane = new HardDiskPanel();
 			using (Form f = Host(pane))
 			using (Form wd = Field<Form>(pane, "WD"))
-			using (pane.cUs)
+			using (pane.credentialsDialog)
 			{
 				pane.setHardDiskValues(vmhd, vd);
 				Click(pane, "EditButton");
 				Field<RadioButton>(pane, "rdo_BackUp").Checked = true;
 				Field<TextBoxUserControl>(pane, "txt_BackUpName").TextBoxText = "web01-copy.vhdx";
 				bool raised = false;
-				pane.validateScope += (h, v, u, p) => { raised = true; pane.cUs.Close(); };
-				using (PressInTurn(wd, "Yes", null, pane.cUs, "OK", null))
+				pane.validateScope += (h, v, u, p) => { raised = true; pane.credentialsDialog.Close(); };
+				using (PressInTurn(wd, "Yes", null, pane.credentialsDialog, "OK", null))
 				{
 					Click(pane, "applyButton");
 				}
