@@ -1631,9 +1631,6 @@ namespace MSVMConfigTool
                     else
                         dataRefreshed.Invoke(vmhd);
                     roundDone = true;
-                }catch(NullReferenceException Ne)
-                {
-                    updateStatus("Could not update the host : " + this.hostName);
                 }catch(System.Runtime.InteropServices.COMException Ce)
                 {
                     updateStatus("Lost Connection to Host : " + this.hostName);
