@@ -1584,7 +1584,8 @@ namespace MSVMConfigTool
         /// <summary>
         /// Called by WD with 1 when the deletion is confirmed, and acts on the host node that was
         /// clicked, which hostVMTree_NodeMouseClick made the selection. The host is dropped from
-        /// workerHash, threadHash and GeneralUtil.vmHostList before its thread is aborted. The reduced list is written out after the node is removed.
+        /// workerHash, threadHash and GeneralUtil.vmHostList before its thread is aborted. The
+        /// reduced list is written out after the node is removed.
         /// </summary>
         public void AcceptedWarning(int i)
         {
